@@ -1,0 +1,61 @@
+using SAR.MANAGER.Base;
+using SAR.MANAGER.Core.SarUserReportType;
+using Inventec.Core;
+using SAR.EFMODEL.DataModels;
+using SAR.LibraryMessage;
+using Inventec.Common.Logging;
+
+namespace SAR.MANAGER.Core.Check
+{
+    /// <summary>
+    /// Xử lý đối tượng cập nhật
+    /// </summary>
+    internal class SarUserReportTypeCheckVerifyId
+    {
+        /// <summary>
+        /// Kiểm tra tính hợp lệ của thông tin id
+        /// - Tồn tại trong db
+        /// </summary>
+        internal static bool Verify(CommonParam param, long id)
+        {
+            bool valid = true;
+            try
+            {
+                SAR_USER_REPORT_TYPE raw = new SarUserReportTypeBO().Get<SAR_USER_REPORT_TYPE>(id);
+                if (raw == null)
+                {
+                    valid = false;
+                    BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SarUserReportTypeCheck_DaTonTaiII);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+
+        internal static bool Verify(CommonParam param, long id, ref SAR_USER_REPORT_TYPE raw)
+        {
+            bool valid = true;
+            try
+            {
+                raw = new SarUserReportTypeBO().Get<SAR_USER_REPORT_TYPE>(id);
+                if (raw == null)
+                {
+                    valid = false;
+                    BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SarUserReportTypeCheck_DaTonTaiII);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+    }
+}

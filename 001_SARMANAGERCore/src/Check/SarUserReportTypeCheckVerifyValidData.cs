@@ -1,0 +1,98 @@
+using SAR.MANAGER.Base;
+using Inventec.Core;
+using SAR.EFMODEL.DataModels;
+using SAR.LibraryMessage;
+using Inventec.Common.Logging;
+using SAR.MANAGER.Core.SarUserReportType;
+using System;
+using System.Collections.Generic;
+using SAR.EFMODEL;
+using SAR.MANAGER.Core.SarUserReportType.Get;
+
+namespace SAR.MANAGER.Core.Check
+{
+    /// <summary>
+    /// Check dữ liệu hợp lệ theo tùy chọn
+    /// - Các trường bắt buộc phải nhập (bắt buộc phải có)
+    /// </summary>
+    internal class SarUserReportTypeCheckVerifyValidData
+    {
+        internal static bool Verify(CommonParam param, SAR_USER_REPORT_TYPE data)
+        {
+            bool valid = true;
+            try
+            {
+                // kiểm tra các thuộc tính bắt buộc phải có
+				if (data == null) throw new ArgumentNullException("data");
+            }
+            catch (ArgumentNullException ex)
+            {
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.TruongDuLieuBatBuoc);
+                LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+
+        internal static bool Verify(CommonParam param, List<SAR_USER_REPORT_TYPE> datas)
+        {
+            bool valid = true;
+            try
+            {
+                if (datas == null) throw new ArgumentNullException("datas");
+                foreach (var item in datas)
+                {
+                }
+            }
+            catch (ArgumentNullException ex)
+            {
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.TruongDuLieuBatBuoc);
+                LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+
+        internal static bool VerifyDelete(CommonParam param, List<SAR_USER_REPORT_TYPE> datas)
+        {
+            bool valid = true;
+            try
+            {
+                if (datas == null) throw new ArgumentNullException("datas");
+                foreach (var item in datas)
+                {
+                    if (item.ID == 0)
+                    {
+                        valid = false;
+                        throw new ArgumentNullException("data.ID == 0");
+                    }
+                }
+            }
+            catch (ArgumentNullException ex)
+            {
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.TruongDuLieuBatBuoc);
+                LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Renvelio.Core;
+using SAR.MANAGER.Base;
+using System;
+
+namespace SAR.MANAGER.Core.SarForm.Get.V
+{
+    class SarFormGetVBehaviorById : BeanObjectBase, ISarFormGetV
+    {
+        private long id;
+
+        internal SarFormGetVBehaviorById(CommonParam param, long filter)
+            : base(param)
+        {
+            this.id = filter;
+        }
+
+        SAR.EFMODEL.DataModels.V_SAR_FORM ISarFormGetV.Run()
+        {
+            try
+            {
+                return DAOWorker.SarFormDAO.GetViewById(this.id, new SarFormViewFilterQuery().Query());
+            }
+            catch (Exception ex)
+            {
+                Renvelio.Common.Logging.LogSystem.Error(ex);
+                param.HasException = true;
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Renvelio.Core;
+using SAR.MANAGER.Core.SarForm.Delete;
+using System;
+using System.Linq;
+
+namespace SAR.MANAGER.Core.SarForm
+{
+	class SarFormDelete : BeanObjectBase, IDelegacy
+	{
+		private object entity; 
+
+		internal SarFormDelete(CommonParam param, object data)
+			: base(param)
+		{
+			this.entity = data; 
+		}
+
+		bool IDelegacy.Execute()
+		{
+			bool  result = false;
+			try
+			{
+				if (TypeCollection.SarForm.Contains(entity.GetType()))
+				{
+                    ISarFormDelete behavior = SarFormDeleteBehaviorFactory.MakeISarFormDelete(param, entity);
+					result = behavior != null ? behavior.Run() : false;
+				}
+			}
+			catch (Exception ex)
+			{
+				Renvelio.Common.Logging.LogSystem.Error(ex);
+				result = false;
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using Renvelio.Core;
+using SAR.MANAGER.Base;
+using System;
+
+namespace SAR.MANAGER.Core.SarPrintLog.Get.Ev
+{
+    class SarPrintLogGetEvBehaviorById : BeanObjectBase, ISarPrintLogGetEv
+    {
+        private long id;
+
+        internal SarPrintLogGetEvBehaviorById(CommonParam param, long filter)
+            : base(param)
+        {
+            this.id = filter;
+        }
+
+        SAR.EFMODEL.DataModels.SAR_PRINT_LOG ISarPrintLogGetEv.Run()
+        {
+            try
+            {
+                return DAOWorker.SarPrintLogDAO.GetById(this.id, new SarPrintLogFilterQuery().Query());
+            }
+            catch (Exception ex)
+            {
+                Renvelio.Common.Logging.LogSystem.Error(ex);
+                param.HasException = true;
+                return null;
+            }
+        }
+    }
+}

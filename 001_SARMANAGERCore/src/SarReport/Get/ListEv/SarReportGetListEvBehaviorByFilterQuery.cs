@@ -1,0 +1,31 @@
+using Renvelio.Core;
+using SAR.EFMODEL.DataModels;
+using SAR.MANAGER.Base;
+using System;
+using System.Collections.Generic;
+using Renvelio.Common.Logging;
+
+namespace SAR.MANAGER.Core.SarReport.Get.ListEv
+{
+    partial class SarReportGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarReportGetListEv
+    {
+        internal SarReportGetListEvBehaviorByFilterQuery(CommonParam param, SarReportFilterQuery filter) : base(param)
+        {
+            this.filterQuery = filter;
+        }
+
+        List<SAR.EFMODEL.DataModels.SAR_REPORT> ISarReportGetListEv.Run()
+        {
+            try
+            {
+                return DAOWorker.SarReportDAO.Get(this.filterQuery.Query(), param);
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                param.HasException = true;
+                return null;
+            }
+        }
+    }
+}

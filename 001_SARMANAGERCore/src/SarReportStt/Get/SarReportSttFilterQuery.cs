@@ -1,0 +1,69 @@
+using SAR.Filter;
+using SAR.DAO;
+using Inventec.Common.Logging;
+using SAR.EFMODEL.DataModels;
+using SAR.MANAGER.Base;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using SAR.DAO.StagingObject;
+
+
+
+
+namespace SAR.MANAGER.Core.SarReportStt.Get
+{
+    public class SarReportSttFilterQuery : SarReportSttFilter
+    {
+             
+        public SarReportSttFilterQuery()
+            : base()
+        {
+            this.listExpression = new List<Expression<Func<SAR_REPORT_STT, bool>>>();
+            this.OrderProcess = new OrderProcessorBase();
+        }
+
+        internal SarReportSttSO Query()
+        {
+            var search = new SarReportSttSO();
+            try
+            {    
+
+                if (this.ID.HasValue)
+                    this.listExpression.Add(o => o.ID == base.ID.Value);
+                if (this.IS_ACTIVE.HasValue)
+                    this.listExpression.Add(o => o.IS_ACTIVE == base.IS_ACTIVE.Value);
+                if (this.CREATE_TIME_FROM != null)
+                    this.listExpression.Add(o => o.CREATE_TIME.Value >= base.CREATE_TIME_FROM.Value);
+                if (this.CREATE_TIME_TO != null)
+                    this.listExpression.Add(o => o.CREATE_TIME.Value <= base.CREATE_TIME_TO.Value);
+                if (this.MODIFY_TIME_FROM != null)
+                    this.listExpression.Add(o => o.MODIFY_TIME.Value >= base.MODIFY_TIME_FROM.Value);
+                if (this.MODIFY_TIME_TO != null)
+                    this.listExpression.Add(o => o.MODIFY_TIME.Value <= base.MODIFY_TIME_TO.Value);
+                if (!String.IsNullOrEmpty(this.CREATOR))
+                    this.listExpression.Add(o => o.CREATOR == base.CREATOR);
+                if (!String.IsNullOrEmpty(this.MODIFIER))
+                    this.listExpression.Add(o => o.MODIFIER == base.MODIFIER);
+                if (!String.IsNullOrEmpty(this.GROUP_CODE))
+                    this.listExpression.Add(o => o.GROUP_CODE == base.GROUP_CODE);
+
+                if (this.IDs != null && this.IDs.Count > 0)
+                    this.listExpression.Add(o => this.IDs.Contains(o.ID));
+                                
+                search.listSarReportSttExpression.AddRange(this.listExpression);
+                search.OrderField = OrderProcess.GetOrderField<SAR_REPORT_STT>(ORDER_FIELD);
+                search.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
+                    
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                search.listSarReportSttExpression.Clear();
+                search.listSarReportSttExpression.Add(o=>o.ID==FilterBase.NEGATIVE_ID);
+            }
+            return search;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using System;
+using SAR.MANAGER.Base;
+namespace SAR.MANAGER.Core.SarReportStt.Lock
+{
+    /// <summary>
+    /// ci core: chi tiet core
+    /// </summary>
+    class SarReportSttChangeLockBehaviorEv : BeanObjectBase, ISarReportSttChangeLock
+    {
+        SAR.EFMODEL.DataModels.SAR_REPORT_STT entity;
+
+        internal SarReportSttChangeLockBehaviorEv(CommonParam param, SAR.EFMODEL.DataModels.SAR_REPORT_STT data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        bool ISarReportSttChangeLock.Run()
+        {
+            bool result = false;
+            try
+            {
+                var SarReportStt = new SarReportSttBO().Get<SAR.EFMODEL.DataModels.SAR_REPORT_STT>(this.entity.ID);
+                if (SarReportStt != null)
+                {
+                    if (SarReportStt.IS_ACTIVE == 1)
+                    {
+                        SarReportStt.IS_ACTIVE = 0;
+                    }
+                    else
+                    {
+                        SarReportStt.IS_ACTIVE = 1;
+                    }
+                    result = DAOWorker.SarReportSttDAO.Update(SarReportStt);
+                    if (result)
+                        this.entity.IS_ACTIVE = SarReportStt.IS_ACTIVE;
+                }
+                else
+                {
+                    BugUtil.SetBugCode(param, SAR.LibraryBug.Bug.Enum.PM_SARPM_00045);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                param.HasException = true;
+                result = false;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Linq;
+namespace SAR.MANAGER.Core.SarReportStt
+{
+    class SarReportSttChangeLock : BeanObjectBase, IDelegacy
+    {
+        private object entity;
+        internal SarReportSttChangeLock(Renvelio.Core.CommonParam param, object data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        bool IDelegacy.Execute()
+        {
+            bool result = false;
+            try
+            {
+                if (TypeCollection.SarReportStt.Contains(entity.GetType()))
+                {
+                    SAR.MANAGER.Core.SarReportStt.Lock.ISarReportSttChangeLock behavior = SAR.MANAGER.Core.SarReportStt.Lock.SarReportSttChangeLockBehaviorFactory.MakeISarReportSttChangeLock(param, entity);
+                    result = (behavior != null) ? behavior.Run() : false;
+                }
+            }
+            catch (Exception ex)
+            {
+                Renvelio.Common.Logging.LogSystem.Error(ex);
+                result = false;
+            }
+            return result;
+        }
+    }
+}

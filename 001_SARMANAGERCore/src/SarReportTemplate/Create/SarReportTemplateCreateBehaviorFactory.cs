@@ -1,0 +1,40 @@
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using System;
+using System.Collections.Generic;
+using SAR.MANAGER.Base;
+namespace SAR.MANAGER.Core.SarReportTemplate.Create
+{
+    class SarReportTemplateCreateBehaviorFactory
+    {
+        internal static ISarReportTemplateCreate MakeISarReportTemplateCreate(CommonParam param, object data)
+        {
+            ISarReportTemplateCreate result = null;
+            try
+            {
+                if (data.GetType() == typeof(SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE))
+                {
+                    result = new SarReportTemplateCreateBehaviorEv(param, (SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE)data);
+                }
+                else if (data.GetType() == typeof(List<SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE>))
+                {
+                    result = new SarReportTemplateCreateBehaviorListEv(param, (List<SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE>)data);
+                }
+
+                if (result == null) throw new NullReferenceException();
+            }
+            catch (NullReferenceException ex)
+            {
+                BugUtil.SetBugCode(param, SAR.LibraryBug.Bug.Enum.SA_TA_TUNG_00003);
+                Renvelio.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
+                result = null;
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+    }
+}

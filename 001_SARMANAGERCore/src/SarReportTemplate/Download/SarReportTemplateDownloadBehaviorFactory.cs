@@ -1,0 +1,35 @@
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using System;
+using SAR.MANAGER.Base;
+namespace SAR.MANAGER.Core.SarReportTemplate.Download
+{
+    class SarReportTemplateDownloadBehaviorFactory
+    {
+        internal static ISarReportTemplateDownload MakeISarReportTemplateDownload(CommonParam param, object data)
+        {
+            ISarReportTemplateDownload result = null;
+            try
+            {
+                if (data.GetType() == typeof(System.Int64))
+                {
+                    result = new SarReportTemplateDownloadBehaviorSDO(param, (Int64)data);
+                }
+
+                if (result == null) throw new NullReferenceException();
+            }
+            catch (NullReferenceException ex)
+            {
+                BugUtil.SetBugCode(param, SAR.LibraryBug.Bug.Enum.SA_TA_TUNG_00003);
+                Renvelio.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
+                result = null;
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+    }
+}
