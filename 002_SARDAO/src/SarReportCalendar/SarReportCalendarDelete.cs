@@ -58,7 +58,7 @@ namespace SAR.DAO.SarReportCalendar
 		            // happens.
 		            if (listIdNotFound.Count > 0)
 		            {
-        Logging("Danh sach du lieu can delete co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), EntityBase.LogType.WARN);
+        Logging("Danh sach du lieu can delete co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), LogType.Warn);
 		            }
 		            else
 		            {
@@ -76,7 +76,7 @@ namespace SAR.DAO.SarReportCalendar
 		                {
         Logging("Danh sach du lieu truy van duoc de delete null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)."
                         + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData)
-                        + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), EntityBase.LogType.WARN);
+                        + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), LogType.Warn);
 		                }
 	                }
 		            }
@@ -84,14 +84,14 @@ namespace SAR.DAO.SarReportCalendar
 		    }
 		    catch (System.Data.Entity.Validation.DbEntityValidationException ex)
 		    {
-        Logging(Inventec.Common.Logging.LogUtil.TraceDbException(ex), EntityBase.LogType.ERROR);
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), EntityBase.LogType.ERROR);
+        Logging(Inventec.Common.Logging.LogUtil.TraceDbException(ex), LogType.Error);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), LogType.Error);
 		        LogSystem.Error(ex);
 		        result = false;
 		    }
 		    catch (Exception ex)
 		    {
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), EntityBase.LogType.ERROR);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), LogType.Error);
 		        LogSystem.Error(ex);
 		        result = false;
 		    }

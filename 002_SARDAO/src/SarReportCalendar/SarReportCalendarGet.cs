@@ -55,7 +55,7 @@ namespace SAR.DAO.SarReportCalendar
 			}
 			catch (Exception ex)
 			{
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.ERROR);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
 				LogSystem.Error(ex);
 				result.Clear();
 			}
@@ -91,7 +91,7 @@ namespace SAR.DAO.SarReportCalendar
 			}
 			catch (Exception ex)
 			{
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), EntityBase.LogType.ERROR);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), LogType.Error);
 				LogSystem.Error(ex);
 				result = null;
 			}
@@ -127,7 +127,7 @@ namespace SAR.DAO.SarReportCalendar
 			}
 			catch (Exception ex)
 			{
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), EntityBase.LogType.ERROR);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), LogType.Error);
 				LogSystem.Error(ex);
 				result = null;
 			}
@@ -158,7 +158,7 @@ namespace SAR.DAO.SarReportCalendar
 			}
 			catch (Exception ex)
 			{
-        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.ERROR);
+        Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
 				LogSystem.Error(ex);
 				result.Clear();
 			}

@@ -47,7 +47,7 @@ namespace SAR.DAO.SarReportStt
             }
             catch (Exception)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), EntityBase.LogType.ERROR);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), LogType.Error);
                 throw;
             }
             return result;

@@ -1,6 +1,5 @@
 using Inventec.Common.Logging;
 using Inventec.Core;
-using Inventec.Core.MessageNode;
 using SAR.DAO.Base;
 using SAR.EFMODEL.DataModels;
 using System.Collections.Generic;

@@ -1,0 +1,19 @@
+namespace SAR.EFMODEL.DataModels
+{
+    /// <summary>
+    /// Row of table SAR_FORM.
+    /// </summary>
+    public class SAR_FORM
+    {
+        public long ID { get; set; }
+        public long? CREATE_TIME { get; set; }
+        public long? MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+        public long FORM_TYPE_ID { get; set; }
+        public string DESCRIPTION { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace SAR.EFMODEL.DataModels
+{
+    /// <summary>
+    /// Row of table SAR_REPORT_CALENDAR.
+    /// </summary>
+    public class SAR_REPORT_CALENDAR
+    {
+        public long ID { get; set; }
+        public long? CREATE_TIME { get; set; }
+        public long? MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+        public string REPORT_CALENDAR_CODE { get; set; }
+        public long? EXECUTE_TIME { get; set; }
+        public short? IS_DONE { get; set; }
+    }
+}
