@@ -1,5 +1,7 @@
+using SAR.DAO.Base;
 using SAR.EFMODEL.DataModels;
 using System.Data.Entity;
+using System.Data.Entity.Infrastructure.Interception;
 using System.Data.Entity.ModelConfiguration.Conventions;
 
 namespace SAR.DAO
@@ -14,6 +16,7 @@ namespace SAR.DAO
         static AppContext()
         {
             Database.SetInitializer<AppContext>(null);
+            DbInterception.Add(new LikeParameterInterceptor());
         }
 
         public AppContext()

@@ -8,7 +8,7 @@ namespace Inventec.Core
         public bool HasException { get; set; }
         public int? Start { get; set; }
         public int? Limit { get; set; }
-        public long? Count { get; set; }
+        public int? Count { get; set; }
         public List<string> BugCodes { get; private set; }
         public List<string> Messages { get; private set; }
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.Entity;
 using System.Linq;
 
 namespace SAR.DAO.Sql
@@ -50,7 +51,7 @@ namespace SAR.DAO.Sql
             using (var transaction = context.Database.BeginTransaction())
             {
                 foreach (string sql in sqls)
-                    context.Database.ExecuteSqlCommand(sql);
+                    context.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql);
                 transaction.Commit();
             }
             return true;

@@ -1,0 +1,46 @@
+using Inventec.Common.Logging;
+using Inventec.Core;
+using SAR.DAO.Base;
+using SAR.EFMODEL.DataModels;
+using System;
+using System.Linq;
+
+namespace SAR.DAO.SarReportTemplate
+{
+    class SarReportTemplateCheck : EntityBase
+    {
+        private BridgeDAO<SAR_REPORT_TEMPLATE> bridgeDAO;
+
+        public SarReportTemplateCheck()
+        {
+            this.bridgeDAO = new BridgeDAO<SAR_REPORT_TEMPLATE>();
+        }
+
+        public bool IsUnLock(long id)
+        {
+            return bridgeDAO.IsUnLock(id);
+        }
+
+        public bool ExistsCode(string code, long? id)
+        {
+            bool result = false;
+            try
+            {
+                code = code ?? "";
+                id = id ?? -1;
+                long count = 0;
+                using (var dbContext = new AppContext())
+                {
+                    count = dbContext.SAR_REPORT_TEMPLATE.Where(p => p.REPORT_TEMPLATE_CODE.Equals(code) && p.ID != id && (!p.IS_DELETE.HasValue || p.IS_DELETE.Value != 1)).Count();
+                }
+                result = count > 0;
+            }
+            catch (Exception)
+            {
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), LogType.Error);
+                throw;
+            }
+            return result;
+        }
+    }
+}
