@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Core.SarForm;
 using System;
@@ -21,7 +21,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = default(T);
             }
             return result;
@@ -37,7 +37,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -53,7 +53,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch(Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -69,7 +69,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -85,7 +85,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

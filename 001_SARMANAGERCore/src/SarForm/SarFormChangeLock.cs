@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.MANAGER.Core.SarForm.Lock;
 using System;
 using System.Linq;
@@ -28,7 +28,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

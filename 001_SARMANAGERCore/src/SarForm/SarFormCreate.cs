@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Fss.Utility;
+using Inventec.Core;
+using Inventec.Fss.Utility;
 using SAR.MANAGER.Core.SarForm.Create;
 using System;
 using System.Linq;
@@ -35,7 +35,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

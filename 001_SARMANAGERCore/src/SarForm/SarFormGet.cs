@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.MANAGER.Core.SarForm.Get;
 using SAR.MANAGER.Core.SarForm.Get.Ev;
 using SAR.MANAGER.Core.SarForm.Get.ListEv;
@@ -45,7 +45,7 @@ namespace SAR.MANAGER.Core.SarForm
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = default(T);
             }
             return result;

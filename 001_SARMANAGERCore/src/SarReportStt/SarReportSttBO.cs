@@ -19,7 +19,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = default(T);
             }
             return result;
@@ -35,7 +35,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -51,7 +51,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -66,7 +66,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;
@@ -82,7 +82,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

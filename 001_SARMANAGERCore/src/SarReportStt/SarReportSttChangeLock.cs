@@ -5,7 +5,7 @@ namespace SAR.MANAGER.Core.SarReportStt
     class SarReportSttChangeLock : BeanObjectBase, IDelegacy
     {
         private object entity;
-        internal SarReportSttChangeLock(Renvelio.Core.CommonParam param, object data)
+        internal SarReportSttChangeLock(Inventec.Core.CommonParam param, object data)
             : base(param)
         {
             this.entity = data;
@@ -24,7 +24,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

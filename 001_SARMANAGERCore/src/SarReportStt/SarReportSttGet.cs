@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 namespace SAR.MANAGER.Core.SarReportStt
@@ -32,7 +32,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = default(T);
             }
             return result;

@@ -6,7 +6,7 @@ namespace SAR.MANAGER.Core.SarReportStt
     {
        
         private object entity;
-        internal SarReportSttUpdate(Renvelio.Core.CommonParam param, object data)
+        internal SarReportSttUpdate(Inventec.Core.CommonParam param, object data)
             : base(param)
         {
             this.entity = data;
@@ -25,7 +25,7 @@ namespace SAR.MANAGER.Core.SarReportStt
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

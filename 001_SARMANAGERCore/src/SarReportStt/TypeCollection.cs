@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 namespace SAR.MANAGER.Core.SarReportStt

@@ -1,5 +1,4 @@
 using Inventec.Common.Logging;
-using SAR.Common;
 using SAR.DAO.StagingObject;
 using SAR.EFMODEL.DataModels;
 using SAR.Filter;
@@ -13,6 +12,8 @@ namespace SAR.MANAGER.Core.SarForm.Get
     /// </summary>
     public class SarFormFilterQuery : SarFormFilter
     {
+        internal System.Collections.Generic.List<Expression<Func<SAR_FORM, bool>>> listExpression;
+        internal MANAGER.Base.OrderProcessorBase OrderProcess;
         public SarFormFilterQuery()
             : base()
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using SAR.DAO.StagingObject;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using SAR.EFMODEL.DataModels;
 
 
@@ -12,6 +12,8 @@ namespace SAR.MANAGER.Core.SarForm.Get
 {
     public partial class SarFormViewFilterQuery : SarFormViewFilter
     {
+        internal List<Expression<Func<SAR.EFMODEL.DataModels.V_SAR_FORM, bool>>> listExpression;
+        internal SAR.MANAGER.Base.OrderProcessorBase OrderProcess;
         public SarFormViewFilterQuery()
             : base()
         {

@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
@@ -42,7 +42,7 @@ namespace SAR.MANAGER.Core.SarForm.Lock
 			}
 			catch (Exception ex)
 			{
-				Renvelio.Common.Logging.LogSystem.Error(ex);
+				Inventec.Common.Logging.LogSystem.Error(ex);
 				param.HasException = true;
 				result = false;
 			}

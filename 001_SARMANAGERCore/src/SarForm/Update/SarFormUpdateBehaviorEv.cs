@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.MANAGER.Base;
 using System;
 
@@ -24,7 +24,7 @@ namespace SAR.MANAGER.Core.SarForm.Update
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -41,7 +41,7 @@ namespace SAR.MANAGER.Core.SarForm.Update
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }

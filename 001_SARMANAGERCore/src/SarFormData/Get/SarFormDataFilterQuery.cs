@@ -1,19 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AutoMapper;
 using SAR.DAO;
 using SAR.EFMODEL.DataModels;
-using SDA.EFMODEL.DataModels;
 using SAR.Filter;
 using SAR.DAO.StagingObject;
 using SAR.LibraryMessage;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SAR.MANAGER.Core.SarFormData.Get
 {
     public class SarFormDataFilterQuery : SarFormDataFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<SAR_FORM_DATA, bool>>> listExpression;
+        internal Base.OrderProcessorBase OrderProcess;
         public SarFormDataFilterQuery()
             : base()
         {

@@ -12,6 +12,8 @@ namespace SAR.MANAGER.Core.SarFormType.Get
 {
     public class SarFormTypeFilterQuery : SarFormTypeFilter
     {
+        internal List<Expression<Func<SAR_FORM_TYPE, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarFormTypeFilterQuery()
             : base()
         {

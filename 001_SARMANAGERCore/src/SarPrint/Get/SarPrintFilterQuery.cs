@@ -7,6 +7,8 @@ namespace SAR.MANAGER.Core.SarPrint.Get
 {
     public class SarPrintFilterQuery : SAR.Filter.SarPrintFilter
     {
+        internal List<Expression<Func<SAR.EFMODEL.DataModels.SAR_PRINT, bool>>> listExpression;
+        internal SAR.MANAGER.Base.OrderProcessorBase OrderProcess;
         public SarPrintFilterQuery()
         {
             this.listExpression = new List<Expression<Func<SAR.EFMODEL.DataModels.SAR_PRINT, bool>>>();

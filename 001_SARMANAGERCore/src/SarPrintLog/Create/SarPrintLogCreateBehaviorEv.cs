@@ -1,6 +1,6 @@
-using Renvelio.Common.String;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Common.String;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
@@ -26,7 +26,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -43,7 +43,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             catch (Exception ex)
             {
                 param.HasException = true;
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

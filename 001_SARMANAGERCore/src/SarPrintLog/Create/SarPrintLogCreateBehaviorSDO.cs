@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
@@ -32,10 +32,10 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
                 if (valid)
                 {
                     raw = new SAR_PRINT_LOG();
-                    raw.DATA_CONTENT = Renvelio.Common.String.CountVi.SubStringVi(this.entity.DataContent, 2000);
+                    raw.DATA_CONTENT = Inventec.Common.String.CountVi.SubStringVi(this.entity.DataContent, 2000);
                     if(string.IsNullOrEmpty(entity.LogginName))
                     {
-                        raw.LOGINNAME = Renvelio.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
+                        raw.LOGINNAME = Inventec.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
                         raw.CREATOR = ResourceTokenManager.GetLoginName();
                     }
                     else
@@ -60,7 +60,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -78,7 +78,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             catch (Exception ex)
             {
                 param.HasException = true;
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

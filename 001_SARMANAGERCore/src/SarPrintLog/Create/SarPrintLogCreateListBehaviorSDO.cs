@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
@@ -28,11 +28,11 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
                 {
 
                     SAR.EFMODEL.DataModels.SAR_PRINT_LOG raw = new SAR_PRINT_LOG();
-                    raw.DATA_CONTENT = Renvelio.Common.String.CountVi.SubStringVi(e.DataContent, 2000);
+                    raw.DATA_CONTENT = Inventec.Common.String.CountVi.SubStringVi(e.DataContent, 2000);
                     if (string.IsNullOrEmpty(e.LogginName))
                     {
-                        raw.LOGINNAME = Renvelio.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
-                        raw.CREATOR = Renvelio.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
+                        raw.LOGINNAME = Inventec.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
+                        raw.CREATOR = Inventec.Token.ResourceSystem.ResourceTokenManager.GetLoginName();
                     }
                     else
                     {
@@ -50,7 +50,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
                     {
                         bool resultSub = DAOWorker.SarPrintLogDAO.Create(raw);
                         if(!resultSub)
-                            Renvelio.Common.Logging.LogSystem.Error("Tao printlog that bai. " + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => raw), raw));
+                            Inventec.Common.Logging.LogSystem.Error("Tao printlog that bai. " + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => raw), raw));
                     }
                 }
                 result = true;
@@ -58,7 +58,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -79,7 +79,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             catch (Exception ex)
             {
                 param.HasException = true;
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

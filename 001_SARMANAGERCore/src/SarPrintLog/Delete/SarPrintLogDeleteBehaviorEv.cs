@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
@@ -24,7 +24,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Delete
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -40,7 +40,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Delete
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }

@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.LibraryBug;
 using SAR.MANAGER.Base;
@@ -23,12 +23,12 @@ namespace SAR.MANAGER.Core.SarPrintLog.Delete
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, Bug.Enum.SAR_DAO_OFFLINE);
-                Renvelio.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
                 result = null;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
             return result;

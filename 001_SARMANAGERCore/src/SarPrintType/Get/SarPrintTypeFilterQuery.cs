@@ -10,6 +10,8 @@ namespace SAR.MANAGER.Core.SarPrintType.Get
 {
     public class SarPrintTypeFilterQuery: SarPrintTypeFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<SAR_PRINT_TYPE, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarPrintTypeFilterQuery()
         {
             this.listExpression = new List<System.Linq.Expressions.Expression<Func<SAR_PRINT_TYPE, bool>>>();
@@ -70,7 +72,7 @@ namespace SAR.MANAGER.Core.SarPrintType.Get
             }
 			catch (Exception ex)
 			{
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.listSarPrintTypeExpression.Clear();
                 result.listSarPrintTypeExpression.Add(o => o.ID == NEGATIVE_ID);
 

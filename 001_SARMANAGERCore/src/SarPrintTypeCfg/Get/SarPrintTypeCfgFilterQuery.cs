@@ -11,6 +11,8 @@ namespace SAR.MANAGER.Core.SarPrintTypeCfg.Get
 {
     public class SarPrintTypeCfgFilterQuery : SarPrintTypeCfgFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<SAR_PRINT_TYPE_CFG, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
          public SarPrintTypeCfgFilterQuery()
             : base()
         {

@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
-using SAR.DAO.EntityFramework;
 using SAR.DAO.Base;
 using SAR.DAO.StagingObject;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using SAR.Filter;
 using SAR.EFMODEL;
 using SAR.EFMODEL.DataModels;
-using SAR.DAO.Common;
 using SAR.DAO;
 using SAR.MANAGER.Base;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Token.ResourceSystem;
 
 namespace SAR.MANAGER.Core.SarReport.Get
 {
     public class SarReportViewFilterQuery : SarReportViewFilter
     {
+        internal List<Expression<Func<V_SAR_REPORT, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarReportViewFilterQuery()
             : base()
         {

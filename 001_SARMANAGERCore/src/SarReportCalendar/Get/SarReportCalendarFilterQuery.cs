@@ -1,4 +1,4 @@
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using SAR.DAO.StagingObject;
 using SAR.EFMODEL.DataModels;
 using SAR.Filter;
@@ -12,6 +12,8 @@ namespace SAR.MANAGER.Core.SarReportCalendar.Get
 {
     public class SarReportCalendarFilterQuery : SarReportCalendarFilter
     {
+        internal List<Expression<Func<SAR_REPORT_CALENDAR, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarReportCalendarFilterQuery()
         {
             this.listExpression = new List<Expression<Func<SAR_REPORT_CALENDAR, bool>>>();

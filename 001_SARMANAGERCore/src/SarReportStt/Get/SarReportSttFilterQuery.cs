@@ -16,6 +16,8 @@ namespace SAR.MANAGER.Core.SarReportStt.Get
 {
     public class SarReportSttFilterQuery : SarReportSttFilter
     {
+        internal List<Expression<Func<SAR_REPORT_STT, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
              
         public SarReportSttFilterQuery()
             : base()
@@ -31,23 +33,23 @@ namespace SAR.MANAGER.Core.SarReportStt.Get
             {    
 
                 if (this.ID.HasValue)
-                    this.listExpression.Add(o => o.ID == base.ID.Value);
+                    this.listExpression.Add(o => o.ID == this.ID.Value);
                 if (this.IS_ACTIVE.HasValue)
-                    this.listExpression.Add(o => o.IS_ACTIVE == base.IS_ACTIVE.Value);
+                    this.listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 if (this.CREATE_TIME_FROM != null)
-                    this.listExpression.Add(o => o.CREATE_TIME.Value >= base.CREATE_TIME_FROM.Value);
+                    this.listExpression.Add(o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value);
                 if (this.CREATE_TIME_TO != null)
-                    this.listExpression.Add(o => o.CREATE_TIME.Value <= base.CREATE_TIME_TO.Value);
+                    this.listExpression.Add(o => o.CREATE_TIME.Value <= this.CREATE_TIME_TO.Value);
                 if (this.MODIFY_TIME_FROM != null)
-                    this.listExpression.Add(o => o.MODIFY_TIME.Value >= base.MODIFY_TIME_FROM.Value);
+                    this.listExpression.Add(o => o.MODIFY_TIME.Value >= this.MODIFY_TIME_FROM.Value);
                 if (this.MODIFY_TIME_TO != null)
-                    this.listExpression.Add(o => o.MODIFY_TIME.Value <= base.MODIFY_TIME_TO.Value);
+                    this.listExpression.Add(o => o.MODIFY_TIME.Value <= this.MODIFY_TIME_TO.Value);
                 if (!String.IsNullOrEmpty(this.CREATOR))
-                    this.listExpression.Add(o => o.CREATOR == base.CREATOR);
+                    this.listExpression.Add(o => o.CREATOR == this.CREATOR);
                 if (!String.IsNullOrEmpty(this.MODIFIER))
-                    this.listExpression.Add(o => o.MODIFIER == base.MODIFIER);
+                    this.listExpression.Add(o => o.MODIFIER == this.MODIFIER);
                 if (!String.IsNullOrEmpty(this.GROUP_CODE))
-                    this.listExpression.Add(o => o.GROUP_CODE == base.GROUP_CODE);
+                    this.listExpression.Add(o => o.GROUP_CODE == this.GROUP_CODE);
 
                 if (this.IDs != null && this.IDs.Count > 0)
                     this.listExpression.Add(o => this.IDs.Contains(o.ID));

@@ -1,5 +1,5 @@
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 using SAR.MANAGER.Base;
 namespace SAR.MANAGER.Core.SarReportTemplate.Download
@@ -21,7 +21,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Download
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, SAR.LibraryBug.Bug.Enum.SA_TA_TUNG_00003);
-                Renvelio.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -1,6 +1,6 @@
 namespace SAR.MANAGER.Core.SarReportTemplate.Get
 {
-    using Renvelio.Core;
+    using Inventec.Core;
     using SAR.DAO.StagingObject;
     using SAR.EFMODEL.DataModels;
     using SAR.Filter;
@@ -11,6 +11,8 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
 
     public class SarReportTemplateViewFilterQuery : SarReportTemplateViewFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarReportTemplateViewFilterQuery()
             : base()
         {
@@ -104,7 +106,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.listVSarReportTemplateExpression.Clear();
                 System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.ID == NEGATIVE_ID;
                 result.listVSarReportTemplateExpression.Add(expression);

@@ -11,6 +11,8 @@ namespace SAR.MANAGER.Core.SarReportTypeGroup.Get
 {
 	public class SarReportTypeGroupFilterQuery : SarReportTypeGroupFilter
 	{
+		internal List<System.Linq.Expressions.Expression<Func<SAR_REPORT_TYPE_GROUP, bool>>> listExpression;
+		internal OrderProcessorBase OrderProcess;
 		public SarReportTypeGroupFilterQuery()
 			: base()
 		{

@@ -12,6 +12,8 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get
 {
     public class SarUserReportTypeFilterQuery : SarUserReportTypeFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<SAR_USER_REPORT_TYPE, bool>>> listExpression;
+        internal OrderProcessorBase OrderProcess;
         public SarUserReportTypeFilterQuery()
             : base()
         {

@@ -11,6 +11,8 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get
 {
     public class SarUserReportTypeViewFilterQuery : SarUserReportTypeViewFilter
     {
+        internal List<Expression<Func<V_SAR_USER_REPORT_TYPE, bool>>> listExpression;
+        internal Base.OrderProcessorBase OrderProcess;
         public SarUserReportTypeViewFilterQuery()
             : base()
         {

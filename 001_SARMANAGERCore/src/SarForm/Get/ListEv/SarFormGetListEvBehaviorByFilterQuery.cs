@@ -1,12 +1,13 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SAR.EFMODEL.DataModels;
-using SAR.MANAGER.Base.DAOWorker;
+using static SAR.MANAGER.Base.DAOWorker;
 
 namespace SAR.MANAGER.Core.SarForm.Get.ListEv
 {
     internal partial class SarFormGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarFormGetListEv
     {
+        private SarFormFilterQuery filterQuery;
         internal SarFormGetListEvBehaviorByFilterQuery(CommonParam param, SarFormFilterQuery filter)
             : base(param)
         {

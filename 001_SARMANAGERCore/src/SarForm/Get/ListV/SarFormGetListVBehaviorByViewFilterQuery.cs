@@ -1,11 +1,12 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SAR.EFMODEL.DataModels;
-using SAR.MANAGER.Base.DAOWorker;
+using static SAR.MANAGER.Base.DAOWorker;
 namespace SAR.MANAGER.Core.SarForm.Get.ListV
 {
     internal partial class SarFormGetListVBehaviorByViewFilterQuery : BeanObjectBase, ISarFormGetListV
     {
+        private SarFormViewFilterQuery filterQuery;
         internal SarFormGetListVBehaviorByViewFilterQuery(CommonParam param, SarFormViewFilterQuery filter)
             : base(param)
         {

@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SAR.EFMODEL.DataModels;
 using System.Collections.Generic;
 using System;
@@ -8,6 +8,7 @@ namespace SAR.MANAGER.Core.SarPrint.Get.ListEv
 {
     partial class SarPrintGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarPrintGetListEv
     {
+        private SarPrintFilterQuery filterQuery;
         internal SarPrintGetListEvBehaviorByFilterQuery(CommonParam param, SarPrintFilterQuery filter)
             : base(param)
         {

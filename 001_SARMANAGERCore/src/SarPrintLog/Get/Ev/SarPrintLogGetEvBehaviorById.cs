@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.MANAGER.Base;
 using System;
 
@@ -22,7 +22,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Get.Ev
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }

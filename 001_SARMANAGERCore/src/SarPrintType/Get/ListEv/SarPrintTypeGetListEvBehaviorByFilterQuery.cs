@@ -1,8 +1,7 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SAR.MANAGER.Base;
 using SAR.EFMODEL.DataModels;
-using SDA.EFMODEL.DataModels;
 using System;
 using System.Collections.Generic;
 
@@ -10,6 +9,7 @@ namespace SAR.MANAGER.Core.SarPrintType.Get.ListEv
 {
     partial class SarPrintTypeGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarPrintTypeGetListEv
     {
+        private SarPrintTypeFilterQuery filterQuery;
         internal SarPrintTypeGetListEvBehaviorByFilterQuery(CommonParam param, SarPrintTypeFilterQuery filter)
             : base(param)
         {

@@ -1,14 +1,15 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SAR.MANAGER.Core.SarReport.Get.ListEv
 {
     partial class SarReportGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarReportGetListEv
     {
+        private SarReportFilterQuery filterQuery;
         internal SarReportGetListEvBehaviorByFilterQuery(CommonParam param, SarReportFilterQuery filter) : base(param)
         {
             this.filterQuery = filter;

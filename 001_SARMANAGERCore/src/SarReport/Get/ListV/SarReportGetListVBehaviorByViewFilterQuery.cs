@@ -1,14 +1,15 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SAR.EFMODEL.DataModels;
 using SAR.MANAGER.Base;
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SAR.MANAGER.Core.SarReport.Get.ListV
 {
     partial class SarReportGetListVBehaviorByViewFilterQuery : BeanObjectBase, ISarReportGetListV
     {
+        private SarReportViewFilterQuery filterQuery;
         internal SarReportGetListVBehaviorByViewFilterQuery(CommonParam param, SarReportViewFilterQuery filter) : base(param)
         {
             this.filterQuery = filter;

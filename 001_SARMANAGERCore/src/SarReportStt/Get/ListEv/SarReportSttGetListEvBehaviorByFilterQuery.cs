@@ -11,6 +11,7 @@ namespace SAR.MANAGER.Core.SarReportStt.Get.ListEv
 {
     partial class SarReportSttGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarReportSttGetListEv
     {
+        private SarReportSttFilterQuery filterQuery;
         internal SarReportSttGetListEvBehaviorByFilterQuery(CommonParam param, SarReportSttFilterQuery filter)
             : base(param)
         {

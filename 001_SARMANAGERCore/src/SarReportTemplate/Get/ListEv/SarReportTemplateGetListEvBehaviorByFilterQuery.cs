@@ -11,6 +11,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get.ListEv
 {
     partial class SarReportTemplateGetListEvBehaviorByFilterQuery : BeanObjectBase, ISarReportTemplateGetListEv
     {
+        private SarReportTemplateFilterQuery filterQuery;
         internal SarReportTemplateGetListEvBehaviorByFilterQuery(CommonParam param, SarReportTemplateFilterQuery filter)
             : base(param)
         {

@@ -11,6 +11,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get.ListV
 {
     partial class SarReportTemplateGetListVBehaviorByViewFilterQuery : BeanObjectBase, ISarReportTemplateGetListV
     {
+        private SarReportTemplateViewFilterQuery filterQuery;
         internal SarReportTemplateGetListVBehaviorByViewFilterQuery(CommonParam param, SarReportTemplateViewFilterQuery filter)
             : base(param)
         {

@@ -1,0 +1,41 @@
+using Inventec.Common.Logging;
+using SAR.MANAGER.Base;
+using SAR.MANAGER.Core.SarForm.Get;
+using Inventec.Core;
+using SAR.EFMODEL.DataModels;
+using SAR.LibraryMessage;
+
+namespace SAR.MANAGER.Core.Check
+{
+    /// <summary>
+    /// Kiểm tra trạng thái khóa mở: tồn tại trong db và IS_ACTIVE = 1
+    /// </summary>
+    internal class SarFormCheckVerifyIsUnlock
+    {
+        internal static bool Verify(CommonParam param, long id, ref SAR_FORM raw)
+        {
+            bool valid = true;
+            try
+            {
+                raw = DAOWorker.SarFormDAO.GetById(id, new SarFormFilterQuery().Query());
+                if (raw == null)
+                {
+                    valid = false;
+                    BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SAR_FORM_KHONG_TON_TAI);
+                }
+                else if (raw.IS_ACTIVE != 1)
+                {
+                    valid = false;
+                    MessageUtil.SetMessage(param, Message.Enum.NOT_ISACTIVE);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+    }
+}

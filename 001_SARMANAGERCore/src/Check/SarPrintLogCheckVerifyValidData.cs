@@ -1,0 +1,36 @@
+using SAR.MANAGER.Base;
+using Inventec.Core;
+using SAR.EFMODEL.DataModels;
+using Inventec.Common.Logging;
+using System;
+
+namespace SAR.MANAGER.Core.Check
+{
+    /// <summary>
+    /// Check dữ liệu hợp lệ: các trường bắt buộc phải có
+    /// </summary>
+    internal class SarPrintLogCheckVerifyValidData
+    {
+        internal static bool Verify(CommonParam param, SAR_PRINT_LOG data)
+        {
+            bool valid = true;
+            try
+            {
+                if (data == null) throw new ArgumentNullException("data");
+            }
+            catch (ArgumentNullException ex)
+            {
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.TruongDuLieuBatBuoc);
+                LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+    }
+}

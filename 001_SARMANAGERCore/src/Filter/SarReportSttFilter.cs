@@ -1,0 +1,6 @@
+namespace SAR.Filter
+{
+    public class SarReportSttFilter : FilterBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.Filter
+{
+    public class SarReportTypeGroupFilter : FilterBase
+    {
+        public string KEY_WORD { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SAR.Filter
+{
+    public class SarUserReportTypeFilter : FilterBase
+    {
+        public string KEY_WORD { get; set; }
+        public string LOGINNAME { get; set; }
+        public long? REPORT_TYPE_ID { get; set; }
+    }
+}

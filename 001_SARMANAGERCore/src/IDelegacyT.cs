@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core
+{
+    interface IDelegacyT
+    {
+        T Execute<T>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarForm.Create
+{
+    interface ISarFormCreate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarForm.Delete
+{
+    interface ISarFormDelete
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,31 @@
+using Inventec.Core;
+using SAR.MANAGER.Base;
+using System;
+
+namespace SAR.MANAGER.Core.SarForm.Get.Ev
+{
+    class SarFormGetEvBehaviorById : BeanObjectBase, ISarFormGetEv
+    {
+        private long id;
+
+        internal SarFormGetEvBehaviorById(CommonParam param, long filter)
+            : base(param)
+        {
+            this.id = filter;
+        }
+
+        SAR.EFMODEL.DataModels.SAR_FORM ISarFormGetEv.Run()
+        {
+            try
+            {
+                return DAOWorker.SarFormDAO.GetById(this.id, new SarFormFilterQuery().Query());
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                param.HasException = true;
+                return null;
+            }
+        }
+    }
+}

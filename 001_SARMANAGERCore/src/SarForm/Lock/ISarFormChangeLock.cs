@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarForm.Lock
+{
+    interface ISarFormChangeLock
+    {
+        bool Run();
+    }
+}

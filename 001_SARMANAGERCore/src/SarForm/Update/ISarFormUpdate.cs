@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarForm.Update
+{
+    interface ISarFormUpdate
+    {
+        bool Run();
+    }
+}

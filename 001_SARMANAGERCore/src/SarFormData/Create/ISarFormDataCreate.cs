@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarFormData.Create
+{
+    interface ISarFormDataCreate
+    {
+        bool Run();
+    }
+}

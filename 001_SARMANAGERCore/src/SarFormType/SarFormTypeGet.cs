@@ -1,0 +1,37 @@
+using Inventec.Core;
+using SAR.MANAGER.Core.SarFormType.Get.ListEv;
+using System;
+using System.Collections.Generic;
+
+namespace SAR.MANAGER.Core.SarFormType
+{
+    class SarFormTypeGet : BeanObjectBase, IDelegacyT
+    {
+        private object entity;
+
+        internal SarFormTypeGet(CommonParam param, object data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        T IDelegacyT.Execute<T>()
+        {
+            T result = default(T);
+            try
+            {
+                if (typeof(T) == typeof(List<SAR.EFMODEL.DataModels.SAR_FORM_TYPE>))
+                {
+                    ISarFormTypeGetListEv behavior = SarFormTypeGetListEvBehaviorFactory.MakeISarFormTypeGetListEv(param, entity);
+                    result = behavior != null ? (T)Convert.ChangeType(behavior.Run(), typeof(T)) : default(T);
+                }
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                result = default(T);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarPrintLog.Create
+{
+    interface ISarPrintLogCreate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarPrintLog.Delete
+{
+    interface ISarPrintLogDelete
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportStt.Create
+{
+    interface ISarReportSttCreate
+    {
+        bool Run();
+    }
+}

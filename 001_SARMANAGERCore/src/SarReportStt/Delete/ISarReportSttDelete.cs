@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportStt.Delete
+{
+    interface ISarReportSttDelete
+    {
+        bool Run();
+    }
+}

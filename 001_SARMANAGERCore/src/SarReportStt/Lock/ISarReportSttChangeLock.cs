@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportStt.Lock
+{
+    interface ISarReportSttChangeLock
+    {
+        bool Run();
+    }
+}

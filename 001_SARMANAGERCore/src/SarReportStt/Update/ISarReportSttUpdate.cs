@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportStt.Update
+{
+    interface ISarReportSttUpdate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportTemplate.Create
+{
+    interface ISarReportTemplateCreate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SAR.MANAGER.Core.SarReportTemplate.Delete
+{
+    interface ISarReportTemplateDelete
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,43 @@
+using Inventec.Core;
+using SAR.MANAGER.Core.SarReportType.Get.Ev;
+using SAR.MANAGER.Core.SarReportType.Get.ListEv;
+using System;
+using System.Collections.Generic;
+
+namespace SAR.MANAGER.Core.SarReportType
+{
+    class SarReportTypeGet : BeanObjectBase, IDelegacyT
+    {
+        private object entity;
+
+        internal SarReportTypeGet(CommonParam param, object data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        T IDelegacyT.Execute<T>()
+        {
+            T result = default(T);
+            try
+            {
+                if (typeof(T) == typeof(List<SAR.EFMODEL.DataModels.SAR_REPORT_TYPE>))
+                {
+                    ISarReportTypeGetListEv behavior = SarReportTypeGetListEvBehaviorFactory.MakeISarReportTypeGetListEv(param, entity);
+                    result = behavior != null ? (T)Convert.ChangeType(behavior.Run(), typeof(T)) : default(T);
+                }
+                else if (typeof(T) == typeof(SAR.EFMODEL.DataModels.SAR_REPORT_TYPE))
+                {
+                    ISarReportTypeGetEv behavior = SarReportTypeGetEvBehaviorFactory.MakeISarReportTypeGetEv(param, entity);
+                    result = behavior != null ? (T)Convert.ChangeType(behavior.Run(), typeof(T)) : default(T);
+                }
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                result = default(T);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using Inventec.Core;
+using SAR.LibraryBug;
+using SAR.MANAGER.Base;
+using System;
+
+namespace SAR.MANAGER.Core.SarRetyFofi.Get.Ev
+{
+    class SarRetyFofiGetEvBehaviorFactory
+    {
+        internal static ISarRetyFofiGetEv MakeISarRetyFofiGetEv(CommonParam param, object data)
+        {
+            ISarRetyFofiGetEv result = null;
+            try
+            {
+                if (data.GetType() == typeof(System.Int64))
+                {
+                    result = new SarRetyFofiGetEvBehaviorById(param, long.Parse(data.ToString()));
+                }
+                if (result == null)
+                    throw new NullReferenceException();
+            }
+            catch (NullReferenceException ex)
+            {
+                BugUtil.SetBugCode(param, Bug.Enum.SAR_DAO_OFFLINE);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data), ex);
+                result = null;
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Inventec.Core;
+using Inventec.Common.Logging;
+using SAR.EFMODEL.DataModels;
+using SAR.MANAGER.Base;
+
+namespace SAR.MANAGER.Core.SarUserReportType.Get.Ev
+{
+    class SarUserReportTypeGetEvBehaviorById : BeanObjectBase, ISarUserReportTypeGetEv
+    {
+        private long id;
+
+        internal SarUserReportTypeGetEvBehaviorById(CommonParam param, long filter)
+            : base(param)
+        {
+            this.id = filter;
+        }
+
+        SAR_USER_REPORT_TYPE ISarUserReportTypeGetEv.Run()
+        {
+            try
+            {
+                return DAOWorker.SarUserReportTypeDAO.GetById(this.id, new SarUserReportTypeFilterQuery().Query());
+            }
+            catch (System.Exception ex)
+            {
+                LogSystem.Error(ex);
+                param.HasException = true;
+                return null;
+            }
+        }
+    }
+}
