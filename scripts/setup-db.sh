@@ -11,13 +11,19 @@ fi
 cs=$(grep -o 'connectionString="[^"]*"' tests/App.config | head -n 1 | sed 's/^connectionString="//; s/"$//')
 get() { echo "$cs" | tr ';' '\n' | grep -i "^$1=" | head -n 1 | cut -d= -f2-; }
 host=$(get server); port=$(get port); port=${port:-3306}; db=$(get database); user=$(get uid); pass=$(get pwd)
-if ! mysqladmin --protocol=tcp -h "$host" -P "$port" ping >/dev/null 2>&1; then
+running() { mysqladmin --protocol=tcp -h "$host" -P "$port" ping >/dev/null 2>&1; }
+# A server started without the mode below (by the package's own start, say) is stopped first.
+if running && ! mariadb -u root -N -e 'SELECT @@old_mode' | grep -q NO_NULL_COLLATION_IDS; then
+  mysqladmin -u root shutdown
+  for _ in $(seq 1 30); do running || break; sleep 1; done
+fi
+if ! running; then
   mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
   [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql --datadir=/var/lib/mysql >/dev/null
   # The old connector (MySql.Data 6.9.5) fails on MariaDB's collation list without this mode.
   (mariadbd --user=mysql --bind-address="$host" --port="$port" --old-mode=NO_NULL_COLLATION_IDS \
      --lower-case-table-names=0 >/tmp/mariadb.log 2>&1 &)
-  for _ in $(seq 1 60); do mysqladmin --protocol=tcp -h "$host" -P "$port" ping >/dev/null 2>&1 && break; sleep 1; done
+  for _ in $(seq 1 60); do running && break; sleep 1; done
 fi
 mariadb -u root <<SQL
 DROP DATABASE IF EXISTS \`$db\`;
