@@ -9,7 +9,7 @@ namespace SAR.Tests.Manager
 {
     public class SarReportTemplateBOTest
     {
-        private static SAR_REPORT_TEMPLATE New(string code, long typeId = 1)
+        private static SAR_REPORT_TEMPLATE New(string code, long typeId = 999999999)
         {
             return new SAR_REPORT_TEMPLATE { REPORT_TEMPLATE_CODE = code, REPORT_TEMPLATE_NAME = "Mau", REPORT_TYPE_ID = typeId };
         }
