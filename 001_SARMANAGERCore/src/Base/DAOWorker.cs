@@ -1,7 +1,6 @@
 using Inventec.Common.Repository;
 using SAR.DAO.SarForm;
 using SAR.DAO.SarFormData;
-using SAR.DAO.SarFormField;
 using SAR.DAO.SarFormType;
 using SAR.DAO.SarPrint;
 using SAR.DAO.SarPrintLog;
@@ -25,7 +24,6 @@ namespace SAR.MANAGER.Base
     {
         public static SarFormDAO SarFormDAO { get { return (SarFormDAO)Worker.Get<SarFormDAO>(); } }
         public static SarFormDataDAO SarFormDataDAO { get { return (SarFormDataDAO)Worker.Get<SarFormDataDAO>(); } }
-        public static SarFormFieldDAO SarFormFieldDAO { get { return (SarFormFieldDAO)Worker.Get<SarFormFieldDAO>(); } }
         public static SarFormTypeDAO SarFormTypeDAO { get { return (SarFormTypeDAO)Worker.Get<SarFormTypeDAO>(); } }
         public static SarPrintDAO SarPrintDAO { get { return (SarPrintDAO)Worker.Get<SarPrintDAO>(); } }
         public static SarPrintLogDAO SarPrintLogDAO { get { return (SarPrintLogDAO)Worker.Get<SarPrintLogDAO>(); } }
