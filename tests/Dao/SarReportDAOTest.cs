@@ -18,7 +18,9 @@ namespace SAR.Tests.Dao
             string code = TestDb.Code();
             var report = TestDb.Insert(new SAR_REPORT { REPORT_CODE = code, REPORT_NAME = "Bao cao", REPORT_STT_ID = stt.ID });
             Assert.Equal("Hoan thanh", dao.GetViewByCode(code, new SarReportSO()).REPORT_STT_NAME);
-            Assert.Equal(code, dao.GetDicByCode(new SarReportSO(), new CommonParam()).ContainsKey(code) ? code : null);
+            var byCode = new SarReportSO();
+            byCode.listSarReportExpression.Add(o => o.REPORT_CODE == code);
+            Assert.True(dao.GetDicByCode(byCode, new CommonParam()).ContainsKey(code));
             report.IS_DELETE = 1;
             Assert.True(dao.UpdateList(new List<SAR_REPORT> { report }));
             Assert.Null(dao.GetById(report.ID, new SarReportSO()));
