@@ -18,10 +18,5 @@ namespace SAR.DAO.SarPrintLog
         {
             return IsNotNull(data) && bridgeDAO.Create(data);
         }
-
-        public bool CreateList(List<SAR_PRINT_LOG> listData)
-        {
-            return IsNotNull(listData) && bridgeDAO.CreateList(listData);
-        }
     }
 }

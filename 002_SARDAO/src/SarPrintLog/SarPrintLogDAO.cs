@@ -29,21 +29,6 @@ namespace SAR.DAO.SarPrintLog
             return result;
         }
 
-        public bool CreateList(List<SAR_PRINT_LOG> listData)
-        {
-            bool result = false;
-            try
-            {
-                result = CreateWorker.CreateList(listData);
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                result = false;
-            }
-            return result;
-        }
-
         public bool Truncate(SAR_PRINT_LOG data)
         {
             bool result = false;

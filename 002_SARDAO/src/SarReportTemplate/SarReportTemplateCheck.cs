@@ -1,6 +1,5 @@
 using Inventec.Common.Logging;
 using Inventec.Core;
-using SAR.DAO.Base;
 using SAR.EFMODEL.DataModels;
 using System;
 using System.Linq;
@@ -9,18 +8,6 @@ namespace SAR.DAO.SarReportTemplate
 {
     class SarReportTemplateCheck : EntityBase
     {
-        private BridgeDAO<SAR_REPORT_TEMPLATE> bridgeDAO;
-
-        public SarReportTemplateCheck()
-        {
-            this.bridgeDAO = new BridgeDAO<SAR_REPORT_TEMPLATE>();
-        }
-
-        public bool IsUnLock(long id)
-        {
-            return bridgeDAO.IsUnLock(id);
-        }
-
         public bool ExistsCode(string code, long? id)
         {
             bool result = false;

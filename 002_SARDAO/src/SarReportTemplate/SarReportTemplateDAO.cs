@@ -107,19 +107,6 @@ namespace SAR.DAO.SarReportTemplate
             return result;
         }
 
-        public bool IsUnLock(long id)
-        {
-            try
-            {
-                return CheckWorker.IsUnLock(id);
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                throw;
-            }
-        }
-
         public bool ExistsCode(string code, long? id)
         {
             try
