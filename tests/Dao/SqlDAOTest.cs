@@ -1,3 +1,4 @@
+using SAR.DAO.SarReportStt;
 using SAR.DAO.Sql;
 using SAR.EFMODEL.DataModels;
 using System;
@@ -27,8 +28,12 @@ namespace SAR.Tests.Dao
         [Fact]
         public void ErrorsReadAsFalseEmptyOrDefault()
         {
+            string code = TestDb.Code();
             Assert.False(dao.Execute("UPDATE NO_SUCH_TABLE SET A = 1"));
-            Assert.False(dao.Execute(new List<string> { "UPDATE NO_SUCH_TABLE SET A = 1" }));
+            Assert.True(dao.Execute(new List<string> { "INSERT INTO SAR_REPORT_STT (REPORT_STT_CODE, REPORT_STT_NAME) VALUES ('" + code + "', 'A')" }));
+            Assert.False(dao.Execute(new List<string> { "DELETE FROM SAR_REPORT_STT WHERE REPORT_STT_CODE = '" + code + "'", "UPDATE NO_SUCH_TABLE SET A = 1" }));
+            Assert.True(new SarReportSttDAO().Create(new SAR_REPORT_STT { REPORT_STT_CODE = code, REPORT_STT_NAME = "B" }));
+            Assert.Equal(new[] { "A", "B" }, dao.GetSql<string>("SELECT REPORT_STT_NAME FROM SAR_REPORT_STT WHERE REPORT_STT_CODE = @p0 ORDER BY ID", code));
             Assert.Empty(dao.GetSql<long>("SELECT ID FROM NO_SUCH_TABLE"));
             Assert.Equal(0, dao.GetSqlSingle<long>("SELECT ID FROM NO_SUCH_TABLE"));
             object holder = null;

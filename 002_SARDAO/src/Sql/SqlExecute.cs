@@ -33,26 +33,39 @@ namespace SAR.DAO.Sql
             return true;
         }
 
+        /// <summary>
+        /// One statement is atomic by itself, so it opens no transaction that a failure could leave
+        /// open on the pooled connection.
+        /// </summary>
         public bool Execute(string sql, params object[] parameters)
         {
             using (var context = new AppContext())
             {
-                context.Database.ExecuteSqlCommand(sql, parameters);
+                context.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql, parameters);
             }
             return true;
         }
 
         /// <summary>
-        /// Runs the statements in one transaction: all of them or none.
+        /// Runs the statements in one transaction: all of them or none. On failure the transaction
+        /// is rolled back before the connection goes back to the pool.
         /// </summary>
         public bool Execute(List<string> sqls)
         {
             using (var context = new AppContext())
             using (var transaction = context.Database.BeginTransaction())
             {
-                foreach (string sql in sqls)
-                    context.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql);
-                transaction.Commit();
+                try
+                {
+                    foreach (string sql in sqls)
+                        context.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql);
+                    transaction.Commit();
+                }
+                catch
+                {
+                    transaction.Rollback();
+                    throw;
+                }
             }
             return true;
         }
