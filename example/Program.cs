@@ -47,7 +47,7 @@ namespace SAR.Example
             Console.WriteLine("update of the locked form: {0}, messages: {1}", lockedBO.Update(form), string.Join(",", lockedBO.param.Messages));
 
             var printLogBO = new SarPrintLogBO();
-            var printLog = new SarPrintLogSDO { PrintTypeCode = "MPS000001", PrintTypeName = "Phieu kham", LogginName = "", UniqueCode = "U" + code, DataContent = "noi dung" };
+            var printLog = new SarPrintLogSDO { PrintTypeCode = "PT01", PrintTypeName = "Phieu kham", LogginName = "", UniqueCode = "U" + code, DataContent = "noi dung" };
             Console.WriteLine("print recorded: {0}", printLogBO.Create(printLog));
             var sqlDAO = new SqlDAO();
             var printed = printLogBO.Get<SAR_PRINT_LOG>(sqlDAO.GetSqlSingle<long>("SELECT ID FROM SAR_PRINT_LOG WHERE UNIQUE_CODE = @p0", printLog.UniqueCode));

@@ -21,9 +21,9 @@ namespace SAR.Tests.Dao
             search.listVSarPrintTypeCfgExpression.Add(o => o.APP_CODE == app);
             Assert.Equal("Phieu", dao.GetView(search, new CommonParam()).Single().PRINT_TYPE_NAME);
             Assert.Equal(printType.ID, dao.GetViewById(cfg.ID, new SarPrintTypeCfgSO()).PRINT_TYPE_ID);
-            cfg.MODULE_LINK = "HIS.Desktop";
+            cfg.MODULE_LINK = "Module.A";
             Assert.True(dao.UpdateList(new List<SAR_PRINT_TYPE_CFG> { cfg }));
-            Assert.Equal("HIS.Desktop", dao.GetById(cfg.ID, new SarPrintTypeCfgSO()).MODULE_LINK);
+            Assert.Equal("Module.A", dao.GetById(cfg.ID, new SarPrintTypeCfgSO()).MODULE_LINK);
             Assert.True(dao.Delete(cfg));
             Assert.True(dao.TruncateList(new List<SAR_PRINT_TYPE_CFG> { cfg }));
             Assert.Null(dao.GetById(cfg.ID, new SarPrintTypeCfgSO()));

@@ -16,7 +16,6 @@ namespace SAR.Tests.Dao
             var row = TestDb.Insert(new SAR_USER_REPORT_TYPE { LOGINNAME = "a", REPORT_TYPE_ID = type.ID });
             row.LOGINNAME = "b";
             Assert.True(dao.UpdateList(new List<SAR_USER_REPORT_TYPE> { row }));
-            Assert.Equal("Loai", dao.GetViewById(row.ID, new SarUserReportTypeSO()).REPORT_TYPE_NAME);
             Assert.False(dao.TruncateList(new List<SAR_USER_REPORT_TYPE>()));
             Assert.True(dao.TruncateList(new List<SAR_USER_REPORT_TYPE> { row }));
             Assert.Null(dao.GetById(row.ID, new SarUserReportTypeSO()));

@@ -75,6 +75,11 @@ namespace SAR.Tests.Manager
             var bo = new SarFormBO();
             Assert.False(bo.Update(locked));
             Assert.Contains("NOT_ISACTIVE", bo.param.Messages);
+            locked.DESCRIPTION = "Sua";
+            var sdoBO = new SarFormBO();
+            Assert.False(sdoBO.Create(new SarFormCreateOrUpdateSDO { SarForm = locked }));
+            Assert.Contains("NOT_ISACTIVE", sdoBO.param.Messages);
+            Assert.Equal("Mau", new SarFormBO().Get<SAR_FORM>(locked.ID).DESCRIPTION);
         }
 
         [Fact]

@@ -120,20 +120,5 @@ namespace SAR.DAO.SarUserReportType
             }
             return result;
         }
-
-        public V_SAR_USER_REPORT_TYPE GetViewById(long id, SarUserReportTypeSO search)
-        {
-            V_SAR_USER_REPORT_TYPE result = null;
-            try
-            {
-                result = GetWorker.GetViewById(id, search);
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                result = null;
-            }
-            return result;
-        }
     }
 }

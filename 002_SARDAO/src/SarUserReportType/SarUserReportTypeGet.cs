@@ -88,29 +88,5 @@ namespace SAR.DAO.SarUserReportType
             }
             return result;
         }
-
-        public V_SAR_USER_REPORT_TYPE GetViewById(long id, SarUserReportTypeSO search)
-        {
-            V_SAR_USER_REPORT_TYPE result = null;
-            try
-            {
-                if (IsGreaterThanZero(id))
-                {
-                    using (var dbContext = new AppContext())
-                    {
-                        var query = dbContext.V_SAR_USER_REPORT_TYPE.Where(p => p.ID == id);
-                        AppFilterQuery<V_SAR_USER_REPORT_TYPE>.SetFilterQuery(ref query, search.listVSarUserReportTypeExpression);
-                        result = query.SingleOrDefault();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), LogType.Error);
-                LogSystem.Error(ex);
-                result = null;
-            }
-            return result;
-        }
     }
 }

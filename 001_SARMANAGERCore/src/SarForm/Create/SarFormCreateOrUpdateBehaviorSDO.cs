@@ -5,7 +5,7 @@ using System;
 namespace SAR.MANAGER.Core.SarForm.Create
 {
     /// <summary>
-    /// Stores the form (updated when it has an ID), then its data rows under its ID
+    /// Stores the form (updated, when it has an ID, only while it is unlocked), then its valid data rows under its ID
     /// </summary>
     class SarFormCreateOrUpdateBehaviorSDO : BeanObjectBase, ISarFormCreate
     {
@@ -23,12 +23,16 @@ namespace SAR.MANAGER.Core.SarForm.Create
             try
             {
                 var form = this.entity.SarForm;
+                SAR.EFMODEL.DataModels.SAR_FORM current = null;
                 result = SAR.MANAGER.Core.Check.SarFormCheckVerifyValidData.Verify(param, form)
-                    && (form.ID > 0 ? DAOWorker.SarFormDAO.Update(form) : DAOWorker.SarFormDAO.Create(form));
+                    && (form.ID > 0
+                        ? SAR.MANAGER.Core.Check.SarFormCheckVerifyIsUnlock.Verify(param, form.ID, ref current) && DAOWorker.SarFormDAO.Update(form)
+                        : DAOWorker.SarFormDAO.Create(form));
                 if (result && this.entity.SarFormDatas != null && this.entity.SarFormDatas.Count > 0)
                 {
                     this.entity.SarFormDatas.ForEach(o => o.FORM_ID = form.ID);
-                    result = DAOWorker.SarFormDataDAO.CreateList(this.entity.SarFormDatas);
+                    result = this.entity.SarFormDatas.TrueForAll(o => SAR.MANAGER.Core.Check.SarFormDataCheckVerifyValidData.Verify(param, o))
+                        && DAOWorker.SarFormDataDAO.CreateList(this.entity.SarFormDatas);
                 }
             }
             catch (Exception ex)

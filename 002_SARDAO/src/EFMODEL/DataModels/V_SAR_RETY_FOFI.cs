@@ -1,7 +1,7 @@
 namespace SAR.EFMODEL.DataModels
 {
     /// <summary>
-    /// Row of view V_SAR_RETY_FOFI: SAR_RETY_FOFI with the names it joins.
+    /// Row of view V_SAR_RETY_FOFI: the columns of SAR_RETY_FOFI as they are, with nothing joined.
     /// </summary>
     public class V_SAR_RETY_FOFI
     {
