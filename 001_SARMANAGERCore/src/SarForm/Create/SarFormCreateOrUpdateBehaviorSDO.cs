@@ -1,11 +1,13 @@
 using Inventec.Core;
 using SAR.MANAGER.Base;
+using SAR.MANAGER.Core.SarForm.Update;
 using System;
 
 namespace SAR.MANAGER.Core.SarForm.Create
 {
     /// <summary>
-    /// Stores the form (updated, when it has an ID, only while it is unlocked), then its valid data rows under its ID
+    /// Stores the form through the form's own create or update behaviour (update when it has an ID),
+    /// then its valid data rows under its ID
     /// </summary>
     class SarFormCreateOrUpdateBehaviorSDO : BeanObjectBase, ISarFormCreate
     {
@@ -23,11 +25,9 @@ namespace SAR.MANAGER.Core.SarForm.Create
             try
             {
                 var form = this.entity.SarForm;
-                SAR.EFMODEL.DataModels.SAR_FORM current = null;
-                result = SAR.MANAGER.Core.Check.SarFormCheckVerifyValidData.Verify(param, form)
-                    && (form.ID > 0
-                        ? SAR.MANAGER.Core.Check.SarFormCheckVerifyIsUnlock.Verify(param, form.ID, ref current) && DAOWorker.SarFormDAO.Update(form)
-                        : DAOWorker.SarFormDAO.Create(form));
+                result = form != null && form.ID > 0
+                    ? ((ISarFormUpdate)new SarFormUpdateBehaviorEv(param, form)).Run()
+                    : ((ISarFormCreate)new SarFormCreateBehaviorEv(param, form)).Run();
                 if (result && this.entity.SarFormDatas != null && this.entity.SarFormDatas.Count > 0)
                 {
                     this.entity.SarFormDatas.ForEach(o => o.FORM_ID = form.ID);
