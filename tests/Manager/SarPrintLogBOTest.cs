@@ -25,8 +25,11 @@ namespace SAR.Tests.Manager
             Assert.Equal(2000, row.DATA_CONTENT.Length);
 
             string listCode = TestDb.Code();
-            Assert.True(bo.Create(new List<SarPrintLogSDO> { new SarPrintLogSDO { PrintTypeCode = "PT", LogginName = "nurse", UniqueCode = listCode } }));
-            Assert.Equal("nurse", Stored(listCode).LOGINNAME);
+            Assert.True(bo.Create(new List<SarPrintLogSDO> { new SarPrintLogSDO { PrintTypeCode = "PT", LogginName = "nurse", UniqueCode = listCode, NumOrder = 2, PrintReason = "copy" } }));
+            var listRow = Stored(listCode);
+            Assert.Equal("nurse", listRow.LOGINNAME);
+            Assert.Equal(2, listRow.NUM_ORDER);
+            Assert.Equal("copy", listRow.PRINT_REASON);
 
             var entry = new SAR_PRINT_LOG { PRINT_TYPE_CODE = "PT", UNIQUE_CODE = TestDb.Code() };
             Assert.True(bo.Create(entry));

@@ -21,7 +21,8 @@ namespace SAR.Tests.Manager
         public void GetListsReportsAndViewsOnlyWhatTheUserMaySee()
         {
             SAR_REPORT own = Report("tester"), pub = Report("other", 1), shared = Report("other", 0, "[\"tester\"]"), hidden = Report("other");
-            var ids = new List<long> { own.ID, pub.ID, shared.ID, hidden.ID };
+            SAR_REPORT sharedWithLongerName = Report("other", 0, "[\"tester2\"]");
+            var ids = new List<long> { own.ID, pub.ID, shared.ID, hidden.ID, sharedWithLongerName.ID };
             var bo = new SarReportBO();
             Assert.Equal(ids, bo.Get<List<SAR_REPORT>>(new SarReportFilterQuery { IDs = ids }).Select(o => o.ID));
             Assert.Empty(bo.Get<List<SAR_REPORT>>(new SarReportFilterQuery { IDs = ids, CREATOR = "nobody" }));

@@ -45,6 +45,8 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
                     raw.MODIFIER = raw.CREATOR;
                     raw.UNIQUE_CODE = e.UniqueCode;
                     raw.IP = e.Ip;
+                    raw.NUM_ORDER = e.NumOrder;
+                    raw.PRINT_REASON = e.PrintReason;
 
                     if (this.Check(raw))
                     {
