@@ -50,11 +50,11 @@ namespace SAR.Tests.Dao
                 new Managed.OracleParameter("p_in", 21L) { DbType = DbType.Int64 }, output));
             Assert.Equal(42L, Convert.ToInt64(holder));
 
-            object rows = null;
+            object value = null;
             Assert.True(dao.ExecuteStoredUnmanaged((ref object h, Unmanaged.OracleDataReader r, Unmanaged.OracleParameter[] p) => { r.Read(); h = r["V"]; },
-                ref rows, "SAR_TEST_DOUBLE", new Unmanaged.OracleParameter("p_in", 5L) { DbType = DbType.Int64 },
+                ref value, "SAR_TEST_DOUBLE", new Unmanaged.OracleParameter("p_in", 5L) { DbType = DbType.Int64 },
                 new Unmanaged.OracleParameter("p_out", null) { DbType = DbType.Int64, Direction = ParameterDirection.Output }));
-            Assert.Equal(5L, Convert.ToInt64(rows));
+            Assert.Equal(5L, Convert.ToInt64(value));
         }
 
         [Fact]

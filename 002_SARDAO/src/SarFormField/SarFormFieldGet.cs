@@ -34,19 +34,19 @@ namespace SAR.DAO.SarFormField
 						// them.
 						if (search.listSarFormFieldExpression != null && search.listSarFormFieldExpression.Count > 0)
 						{
-							foreach (var expressionType in search.listSarFormFieldExpression)
+							foreach (var item in search.listSarFormFieldExpression)
 							{
-								query = query.Where(expressionType);
+								query = query.Where(item);
 							}
 						}
 						
                         // With no Start and no Limit, every matching row is returned. For example,
                         // Start 20 and Limit 10 return rows 21 to 30 in the chosen order.
-                        int num = param.Start ?? 0;
-                        int count = (param.Limit ?? int.MaxValue);
+                        int start = param.Start ?? 0;
+                        int limit = param.Limit ?? int.MaxValue;
                         // Skip and Take come after the ordering, so a page depends on OrderField
                         // and OrderDirection.
-                        result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(num).Take(count).ToList(); 						
+                        result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(start).Take(limit).ToList(); 						
 						// This counts the filtered query without Skip or Take. It is the total
 						// number of matches for paging, and it runs as a second database query.
 						param.Count = query.Select(r => r).Count(); 
@@ -79,9 +79,9 @@ namespace SAR.DAO.SarFormField
             
 						if (search.listSarFormFieldExpression != null && search.listSarFormFieldExpression.Count > 0)
 						{
-							foreach (var expressionType in search.listSarFormFieldExpression)
+							foreach (var item in search.listSarFormFieldExpression)
 							{
-								query = query.Where(expressionType);
+								query = query.Where(item);
 							}
 						}
 						
@@ -116,9 +116,9 @@ namespace SAR.DAO.SarFormField
 
 						if (search.listSarFormFieldExpression != null && search.listSarFormFieldExpression.Count > 0)
 						{
-							foreach (var expressionType in search.listSarFormFieldExpression)
+							foreach (var item in search.listSarFormFieldExpression)
 							{
-								query = query.Where(expressionType);
+								query = query.Where(item);
 							}
 						}
 						

@@ -23,7 +23,7 @@ namespace SAR.MANAGER.Core.SarFormData.Get
 
         internal DAO.StagingObject.SarFormDataSO Query()
         {
-            DAO.StagingObject.SarFormDataSO hisTreatmentEndStateSO = new DAO.StagingObject.SarFormDataSO();
+            DAO.StagingObject.SarFormDataSO result = new DAO.StagingObject.SarFormDataSO();
             try
             {
                 #region Equal
@@ -118,17 +118,17 @@ namespace SAR.MANAGER.Core.SarFormData.Get
                 }
                 #endregion
 
-                hisTreatmentEndStateSO.listSarFormDataExpression.AddRange(this.listExpression);
-                hisTreatmentEndStateSO.OrderField = OrderProcess.GetOrderField<SAR_FORM_DATA>(this.ORDER_FIELD);
-                hisTreatmentEndStateSO.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
+                result.listSarFormDataExpression.AddRange(this.listExpression);
+                result.OrderField = OrderProcess.GetOrderField<SAR_FORM_DATA>(this.ORDER_FIELD);
+                result.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
             }
             catch (Exception ex)
             {
                 LogSystem.Error(ex);
-                hisTreatmentEndStateSO.listSarFormDataExpression.Clear();
-                hisTreatmentEndStateSO.listSarFormDataExpression.Add(o => o.ID == NEGATIVE_ID);
+                result.listSarFormDataExpression.Clear();
+                result.listSarFormDataExpression.Add(o => o.ID == NEGATIVE_ID);
             }
-            return hisTreatmentEndStateSO;
+            return result;
         }
     }
 }

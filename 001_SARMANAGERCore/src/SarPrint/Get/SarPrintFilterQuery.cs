@@ -18,7 +18,7 @@ namespace SAR.MANAGER.Core.SarPrint.Get
         internal SAR.DAO.StagingObject.SarPrintSO Query()
         {
 
-            SAR.DAO.StagingObject.SarPrintSO s = new DAO.StagingObject.SarPrintSO();
+            SAR.DAO.StagingObject.SarPrintSO search = new DAO.StagingObject.SarPrintSO();
             try
             {
                 if (this.ID.HasValue)
@@ -92,18 +92,18 @@ namespace SAR.MANAGER.Core.SarPrint.Get
                     listExpression.Add(o => (o.PRINT_TYPE_ID.HasValue && this.PRINT_TYPE_IDs.Contains(o.PRINT_TYPE_ID.Value)) );
                 }
 
-                s.listSarPrintExpression.AddRange(listExpression);
-                s.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_PRINT>(this.ORDER_FIELD);
-                s.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
+                search.listSarPrintExpression.AddRange(listExpression);
+                search.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_PRINT>(this.ORDER_FIELD);
+                search.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
             }
             catch (Exception ex)
             {
                 Inventec.Common.Logging.LogSystem.Error(ex);
-                s.listSarPrintExpression.Clear();
-                s.listSarPrintExpression.Add(o => o.ID == NEGATIVE_ID);
+                search.listSarPrintExpression.Clear();
+                search.listSarPrintExpression.Add(o => o.ID == NEGATIVE_ID);
             }
 
-            return s;
+            return search;
         }
 
 

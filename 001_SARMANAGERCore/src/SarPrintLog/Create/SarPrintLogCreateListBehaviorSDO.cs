@@ -22,7 +22,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Create
             bool result = false;
             try
             {
-                if (this.entitys == null || this.entitys.Count == 0) throw new ArgumentNullException("List SdaEventLogSDO is null");
+                if (this.entitys == null || this.entitys.Count == 0) throw new ArgumentNullException("List SarPrintLogSDO is null");
 
                 foreach (var e in entitys)
                 {

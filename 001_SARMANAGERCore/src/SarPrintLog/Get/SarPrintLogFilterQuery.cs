@@ -17,7 +17,7 @@ namespace SAR.MANAGER.Core.SarPrintLog.Get
 
         internal SAR.DAO.StagingObject.SarPrintLogSO Query()
         {
-            SAR.DAO.StagingObject.SarPrintLogSO s = new DAO.StagingObject.SarPrintLogSO();
+            SAR.DAO.StagingObject.SarPrintLogSO search = new DAO.StagingObject.SarPrintLogSO();
             try
             {
                 if (this.ID.HasValue)
@@ -61,17 +61,17 @@ namespace SAR.MANAGER.Core.SarPrintLog.Get
                     listExpression.Add(o => this.IDs.Contains(o.ID));
                 }
 
-                s.listSarPrintLogExpression.AddRange(listExpression);
-                s.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_PRINT_LOG>(this.ORDER_FIELD);
-                s.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
+                search.listSarPrintLogExpression.AddRange(listExpression);
+                search.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_PRINT_LOG>(this.ORDER_FIELD);
+                search.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
             }
             catch (Exception ex)
             {
                 Inventec.Common.Logging.LogSystem.Error(ex);
-                s.listSarPrintLogExpression.Clear();
-                s.listSarPrintLogExpression.Add(o => o.ID == NEGATIVE_ID);
+                search.listSarPrintLogExpression.Clear();
+                search.listSarPrintLogExpression.Add(o => o.ID == NEGATIVE_ID);
             }
-            return s;
+            return search;
         }
     }
 }

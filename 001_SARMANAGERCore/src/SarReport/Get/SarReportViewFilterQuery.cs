@@ -80,7 +80,7 @@ namespace SAR.MANAGER.Core.SarReport.Get
 
                 string loginName = ResourceTokenManager.GetLoginName();
                 //JSON_READER là danh sách JSON các tên đăng nhập: khớp cả dấu nháy để tên này không khớp với một tên dài hơn
-                string jsonReader = "\"" + loginName + "\"";
+                string quotedLoginName = "\"" + loginName + "\"";
 
                 if (this.IS_EXCLUDE_FILTER_BY_LOGINNAME == null || this.IS_EXCLUDE_FILTER_BY_LOGINNAME == false)
                 {
@@ -91,7 +91,7 @@ namespace SAR.MANAGER.Core.SarReport.Get
                         listExpression.Add(o => o.ID == NEGATIVE_ID);
                     }
                     //Nếu là báo cáo giới hạn quyền người tạo và các người dùng này tạo hiện trên danh sách
-                    listExpression.Add(o => o.CREATOR == loginName || o.IS_PUBLIC == 1 || o.JSON_READER.Contains(jsonReader));
+                    listExpression.Add(o => o.CREATOR == loginName || o.IS_PUBLIC == 1 || o.JSON_READER.Contains(quotedLoginName));
                 }
 
                 switch (base.FilterMode)
@@ -100,7 +100,7 @@ namespace SAR.MANAGER.Core.SarReport.Get
                         listExpression.Add(o => o.CREATOR == loginName);
                         break;
                     case SarReportViewFilter.FilterModeEnum.PUBLIC:
-                        listExpression.Add(o => o.IS_PUBLIC == 1 || o.JSON_READER.Contains(jsonReader));
+                        listExpression.Add(o => o.IS_PUBLIC == 1 || o.JSON_READER.Contains(quotedLoginName));
                         break;
                     case SarReportViewFilter.FilterModeEnum.ALL:
 

@@ -22,20 +22,20 @@ namespace SAR.MANAGER.Core.SarReportStt.Lock
             bool result = false;
             try
             {
-                var SarReportStt = new SarReportSttBO().Get<SAR.EFMODEL.DataModels.SAR_REPORT_STT>(this.entity.ID);
-                if (SarReportStt != null)
+                var raw = new SarReportSttBO().Get<SAR.EFMODEL.DataModels.SAR_REPORT_STT>(this.entity.ID);
+                if (raw != null)
                 {
-                    if (SarReportStt.IS_ACTIVE == 1)
+                    if (raw.IS_ACTIVE == 1)
                     {
-                        SarReportStt.IS_ACTIVE = 0;
+                        raw.IS_ACTIVE = 0;
                     }
                     else
                     {
-                        SarReportStt.IS_ACTIVE = 1;
+                        raw.IS_ACTIVE = 1;
                     }
-                    result = DAOWorker.SarReportSttDAO.Update(SarReportStt);
+                    result = DAOWorker.SarReportSttDAO.Update(raw);
                     if (result)
-                        this.entity.IS_ACTIVE = SarReportStt.IS_ACTIVE;
+                        this.entity.IS_ACTIVE = raw.IS_ACTIVE;
                 }
                 else
                 {

@@ -17,7 +17,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
 
         internal SAR.DAO.StagingObject.SarReportTemplateSO Query()
         {
-            SAR.DAO.StagingObject.SarReportTemplateSO s = new DAO.StagingObject.SarReportTemplateSO();
+            SAR.DAO.StagingObject.SarReportTemplateSO search = new DAO.StagingObject.SarReportTemplateSO();
             try
             {
                 if (this.ID.HasValue)
@@ -71,17 +71,17 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
                         o.REPORT_TEMPLATE_CODE.ToLower().Contains(this.KEY_WORD) || o.REPORT_TEMPLATE_NAME.ToLower().Contains(this.KEY_WORD));
                 }
 
-                s.listSarReportTemplateExpression.AddRange(listExpression);
-                s.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE>(this.ORDER_FIELD);
-                s.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
+                search.listSarReportTemplateExpression.AddRange(listExpression);
+                search.OrderField = OrderProcess.GetOrderField<SAR.EFMODEL.DataModels.SAR_REPORT_TEMPLATE>(this.ORDER_FIELD);
+                search.OrderDirection = OrderProcess.GetOrderDirection(this.ORDER_DIRECTION);
             }
             catch (Exception ex)
             {
                 Inventec.Common.Logging.LogSystem.Error(ex);
-                s.listSarReportTemplateExpression.Clear();
-                s.listSarReportTemplateExpression.Add(o => o.ID == NEGATIVE_ID);
+                search.listSarReportTemplateExpression.Clear();
+                search.listSarReportTemplateExpression.Add(o => o.ID == NEGATIVE_ID);
             }
-            return s;
+            return search;
         }
     }
 }

@@ -8,10 +8,10 @@ namespace SAR.MANAGER.Core.SarForm.Get.Ev
     {
         private long id;
 
-        internal SarFormGetEvBehaviorById(CommonParam param, long filter)
+        internal SarFormGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR.EFMODEL.DataModels.SAR_FORM ISarFormGetEv.Run()

@@ -8,10 +8,10 @@ namespace SAR.MANAGER.Core.SarForm.Get.V
     {
         private long id;
 
-        internal SarFormGetVBehaviorById(CommonParam param, long filter)
+        internal SarFormGetVBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR.EFMODEL.DataModels.V_SAR_FORM ISarFormGetV.Run()

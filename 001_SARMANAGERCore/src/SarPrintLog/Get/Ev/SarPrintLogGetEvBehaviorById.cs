@@ -8,10 +8,10 @@ namespace SAR.MANAGER.Core.SarPrintLog.Get.Ev
     {
         private long id;
 
-        internal SarPrintLogGetEvBehaviorById(CommonParam param, long filter)
+        internal SarPrintLogGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR.EFMODEL.DataModels.SAR_PRINT_LOG ISarPrintLogGetEv.Run()

@@ -8,10 +8,10 @@ namespace SAR.MANAGER.Core.SarReportStt.Get.Ev
     {
         private long id;
 
-        internal SarReportSttGetEvBehaviorById(CommonParam param, long filter)
+        internal SarReportSttGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR.EFMODEL.DataModels.SAR_REPORT_STT ISarReportSttGetEv.Run()

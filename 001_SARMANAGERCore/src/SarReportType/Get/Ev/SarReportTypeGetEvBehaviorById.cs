@@ -9,10 +9,10 @@ namespace SAR.MANAGER.Core.SarReportType.Get.Ev
     {
         private long id;
 
-        internal SarReportTypeGetEvBehaviorById(CommonParam param, long filter)
+        internal SarReportTypeGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR_REPORT_TYPE ISarReportTypeGetEv.Run()

@@ -9,10 +9,10 @@ namespace SAR.MANAGER.Core.SarReportTypeGroup.Get.Ev
     {
         private long id;
 
-        internal SarReportTypeGroupGetEvBehaviorById(CommonParam param, long filter)
+        internal SarReportTypeGroupGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR_REPORT_TYPE_GROUP ISarReportTypeGroupGetEv.Run()

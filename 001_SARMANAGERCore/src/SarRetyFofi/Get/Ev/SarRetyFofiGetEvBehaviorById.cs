@@ -9,10 +9,10 @@ namespace SAR.MANAGER.Core.SarRetyFofi.Get.Ev
     {
         private long id;
 
-        internal SarRetyFofiGetEvBehaviorById(CommonParam param, long filter)
+        internal SarRetyFofiGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR_RETY_FOFI ISarRetyFofiGetEv.Run()

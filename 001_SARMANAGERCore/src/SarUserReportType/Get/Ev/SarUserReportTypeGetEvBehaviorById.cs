@@ -9,10 +9,10 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get.Ev
     {
         private long id;
 
-        internal SarUserReportTypeGetEvBehaviorById(CommonParam param, long filter)
+        internal SarUserReportTypeGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         SAR_USER_REPORT_TYPE ISarUserReportTypeGetEv.Run()
