@@ -22,12 +22,12 @@ namespace SAR.MANAGER.Core.SarReportStt
                 if (typeof(T) == typeof(List<SAR.EFMODEL.DataModels.SAR_REPORT_STT>))
                 {
                     var behavior = SAR.MANAGER.Core.SarReportStt.Get.ListEv.SarReportSttGetListEvBehaviorFactory.MakeISarReportSttGetListEv(param, entity);
-                    result = behavior == null ? default(T) : (T)Convert.ChangeType(behavior.Run(), typeof(T)); ;
+                    result = behavior == null ? default(T) : (T)Convert.ChangeType(behavior.Run(), typeof(T));
                 }
                 else if (typeof(T) == typeof(SAR.EFMODEL.DataModels.SAR_REPORT_STT))
                 {
                     var behavior = SAR.MANAGER.Core.SarReportStt.Get.Ev.SarReportSttGetEvBehaviorFactory.MakeISarReportSttGetEv(param, entity);
-                    result = behavior == null ? default(T) : (T)Convert.ChangeType(behavior.Run(), typeof(T)); ;
+                    result = behavior == null ? default(T) : (T)Convert.ChangeType(behavior.Run(), typeof(T));
                 }
             }
             catch (Exception ex)

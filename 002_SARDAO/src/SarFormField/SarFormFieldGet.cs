@@ -49,7 +49,7 @@ namespace SAR.DAO.SarFormField
                         result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(start).Take(limit).ToList(); 						
 						// This counts the filtered query without Skip or Take. It is the total
 						// number of matches for paging, and it runs as a second database query.
-						param.Count = query.Select(r => r).Count(); 
+						param.Count = query.Count(); 
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace SAR.DAO.SarFormField
                 {
                     using (AppContext context = new AppContext())
                     {
-                        IQueryable<SAR_FORM_FIELD> query = context.SAR_FORM_FIELD.Where(p => p.ID == id).AsQueryable(); 
+                        IQueryable<SAR_FORM_FIELD> query = context.SAR_FORM_FIELD.Where(p => p.ID == id); 
             
 						if (search.listSarFormFieldExpression != null && search.listSarFormFieldExpression.Count > 0)
 						{
@@ -112,7 +112,7 @@ namespace SAR.DAO.SarFormField
                 {
                     using (AppContext context = new AppContext())
                     {
-                        IQueryable<SAR_FORM_FIELD> query = context.SAR_FORM_FIELD.Where(p => p.FORM_FIELD_CODE == code).AsQueryable(); 
+                        IQueryable<SAR_FORM_FIELD> query = context.SAR_FORM_FIELD.Where(p => p.FORM_FIELD_CODE == code); 
 
 						if (search.listSarFormFieldExpression != null && search.listSarFormFieldExpression.Count > 0)
 						{

@@ -39,7 +39,7 @@ namespace SAR.DAO.SarPrintType
                 // matches no row, so every record is compared.
                 code = code ?? "";
                 id = id ?? -1;
-                decimal count = 0;
+                long count = 0;
                 using (var appContext = new AppContext())
                 {
                     // IS_DELETE null or any value other than 1 counts as active.

@@ -45,7 +45,7 @@ namespace SAR.DAO.SarPrintTypeCfg
                         result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(skip).Take(take).ToList();
                         // Count runs on the filtered but unpaged query, giving the total across
                         // all pages, e.g. 57 while the page holds 10.
-                        param.Count = query.Select(r => r).Count();
+                        param.Count = query.Count();
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace SAR.DAO.SarPrintTypeCfg
                 {
                     using (var appContext = new AppContext())
                     {
-                        var query = appContext.SAR_PRINT_TYPE_CFG.Where(p => p.ID == id).AsQueryable();
+                        var query = appContext.SAR_PRINT_TYPE_CFG.Where(p => p.ID == id);
                         DAO.Base.AppFilterQuery<SAR.EFMODEL.DataModels.SAR_PRINT_TYPE_CFG>.SetFilterQuery(ref query, search.listSarPrintTypeCfgExpression);
                         // SingleOrDefault throws if more than one row matches; that is caught and
                         // turns into null.
@@ -114,7 +114,7 @@ namespace SAR.DAO.SarPrintTypeCfg
                         int take = param.Limit ?? int.MaxValue;
 
                         result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(skip).Take(take).ToList();
-                        param.Count = query.Select(r => r).Count();
+                        param.Count = query.Count();
                     }
                 }
             }
@@ -143,7 +143,7 @@ namespace SAR.DAO.SarPrintTypeCfg
                 {
                     using (var appContext = new AppContext())
                     {
-                        var query = appContext.V_SAR_PRINT_TYPE_CFG.Where(p => p.ID == id).AsQueryable();
+                        var query = appContext.V_SAR_PRINT_TYPE_CFG.Where(p => p.ID == id);
                         DAO.Base.AppFilterQuery<SAR.EFMODEL.DataModels.V_SAR_PRINT_TYPE_CFG>.SetFilterQuery(ref query, search.listVSarPrintTypeCfgExpression);
                         result = query.SingleOrDefault();
                     }

@@ -109,7 +109,7 @@ namespace SAR.DAO.SarReportCalendar
 				{
 					using (var dbContext = new AppContext())
 					{
-						var query = dbContext.SAR_REPORT_CALENDAR.AsQueryable().Where(p => p.REPORT_CALENDAR_CODE == code);
+						var query = dbContext.SAR_REPORT_CALENDAR.Where(p => p.REPORT_CALENDAR_CODE == code);
 
 						if (search.listSarReportCalendarExpression != null && search.listSarReportCalendarExpression.Count > 0)
 						{

@@ -40,7 +40,7 @@ namespace SAR.DAO.SarReportStt
                         result = query.OrderByProperty(search.OrderField, search.OrderDirection).Skip(start).Take(limit).ToList();
                         // Count covers every filtered row, not just the returned page, so callers
                         // can work out page totals.
-                        param.Count = query.Select(r => r).Count();
+                        param.Count = query.Count();
                     }
                 }
             }
@@ -65,7 +65,7 @@ namespace SAR.DAO.SarReportStt
                 {
                     using (var dbContext = new AppContext())
                     {
-                        var query = dbContext.SAR_REPORT_STT.AsQueryable().Where(p => p.ID == id);
+                        var query = dbContext.SAR_REPORT_STT.Where(p => p.ID == id);
                         #region OtherFilter
                         if (search.listSarReportSttExpression != null && search.listSarReportSttExpression.Count > 0)
                         {
@@ -100,7 +100,7 @@ namespace SAR.DAO.SarReportStt
                 {
                     using (var dbContext = new AppContext())
                     {
-                        var query = dbContext.SAR_REPORT_STT.AsQueryable().Where(p => p.REPORT_STT_CODE == code);
+                        var query = dbContext.SAR_REPORT_STT.Where(p => p.REPORT_STT_CODE == code);
                         #region OtherFilter
                         if (search.listSarReportSttExpression != null && search.listSarReportSttExpression.Count > 0)
                         {

@@ -34,7 +34,7 @@ namespace SAR.DAO.SarReportTypeGroup
                 long count = 0;
                 using (var context = new AppContext())
                 {
-                    count = context.SAR_REPORT_TYPE_GROUP.AsQueryable().Where(p => p.REPORT_TYPE_GROUP_CODE.Equals(code) && p.ID != id && (p.IS_DELETE != 1)).Count();
+                    count = context.SAR_REPORT_TYPE_GROUP.Where(p => p.REPORT_TYPE_GROUP_CODE.Equals(code) && p.ID != id && (p.IS_DELETE != 1)).Count();
                 }
                 result = count > 0;
             }

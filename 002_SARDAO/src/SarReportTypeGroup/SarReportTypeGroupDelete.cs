@@ -56,7 +56,7 @@ namespace SAR.DAO.SarReportTypeGroup
                     // Warns and deletes nothing, even when other items are valid.
                     if (listIdNotFound.Count > 0)
                     {
-                        this.Logging("Danh sach du lieu can delete co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => (listIdNotFound)), (listIdNotFound)), LogType.Warn);
+                        this.Logging("Danh sach du lieu can delete co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), LogType.Warn);
                     }
                     else
                     {
@@ -74,7 +74,7 @@ namespace SAR.DAO.SarReportTypeGroup
                             }
                             else
                             {
-                                this.Logging("Danh sach du lieu truy van duoc de delete null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => (listData)), (listData)) + LogUtil.TraceData(LogUtil.GetMemberName(() => (listRaw)), (listRaw)), LogType.Warn);
+                                this.Logging("Danh sach du lieu truy van duoc de delete null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), LogType.Warn);
                             }
                         }
                     }
@@ -83,13 +83,13 @@ namespace SAR.DAO.SarReportTypeGroup
             catch (DbEntityValidationException dbException)
             {
                 this.Logging(LogUtil.TraceDbException(dbException), LogType.Error);
-                this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => (listData)), (listData)), LogType.Error);
+                this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(dbException);
                 result = false;
             }
             catch (Exception ex)
             {
-                this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => (listData)), (listData)), LogType.Error);
+                this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }

@@ -35,7 +35,7 @@ namespace SAR.MANAGER.Core.SarForm.Get
 
                 if (this.IS_ACTIVE.HasValue)
                 {
-                    listExpression.Add(o => (short?)o.IS_ACTIVE == (short?)this.IS_ACTIVE.Value);
+                    listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 }
 
                 if (this.CREATE_TIME_FROM.HasValue)

@@ -25,11 +25,11 @@ namespace SAR.MANAGER.Core.SarForm.Lock
                 {
                     if (raw.IS_ACTIVE == 1)
                     {
-                        raw.IS_ACTIVE = (short)0;
+                        raw.IS_ACTIVE = 0;
                     }
                     else
                     {
-                        raw.IS_ACTIVE = (short)1;
+                        raw.IS_ACTIVE = 1;
                     }
                     result = DAOWorker.SarFormDAO.Update(raw);
                     if (result) entity.IS_ACTIVE = raw.IS_ACTIVE;

@@ -39,7 +39,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Delete
             bool result = true;
             try
             {
-                result = result && SAR.MANAGER.Core.Check.SarReportTemplateCheckVerifyIsUnlock.Verify( param, this.entity.ID); ;
+                result = result && SAR.MANAGER.Core.Check.SarReportTemplateCheckVerifyIsUnlock.Verify( param, this.entity.ID);
             }
             catch (Exception ex)
             {

@@ -27,78 +27,64 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
             {
                 if (this.ID.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.ID == this.ID.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.ID == this.ID.Value);
                 }
                 if (this.IS_ACTIVE.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.IS_ACTIVE == this.IS_ACTIVE.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 }
 
                 if (this.CREATE_TIME_FROM.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.CREATE_TIME >= this.CREATE_TIME_FROM.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.CREATE_TIME >= this.CREATE_TIME_FROM.Value);
                 }
                 if (this.CREATE_TIME_TO.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.CREATE_TIME <= this.CREATE_TIME_TO.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.CREATE_TIME <= this.CREATE_TIME_TO.Value);
                 }
                 if (this.MODIFY_TIME_FROM.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.MODIFY_TIME >= this.MODIFY_TIME_FROM.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.MODIFY_TIME >= this.MODIFY_TIME_FROM.Value);
                 }
                 if (this.MODIFY_TIME_TO.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.MODIFY_TIME <= this.MODIFY_TIME_TO.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.MODIFY_TIME <= this.MODIFY_TIME_TO.Value);
                 }
                 if (!String.IsNullOrEmpty(this.CREATOR))
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.CREATOR == this.CREATOR;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.CREATOR == this.CREATOR);
                 }
                 if (!String.IsNullOrEmpty(this.MODIFIER))
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.MODIFIER == this.MODIFIER;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.MODIFIER == this.MODIFIER);
                 }
                 if (!String.IsNullOrEmpty(this.GROUP_CODE))
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.GROUP_CODE == this.GROUP_CODE;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.GROUP_CODE == this.GROUP_CODE);
                 }
                 if (this.IDs != null && this.IDs.Count > 0)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => this.IDs.Contains(o.ID);
-                    listExpression.Add(expression);
+                    listExpression.Add(o => this.IDs.Contains(o.ID));
                 }
                 if (!String.IsNullOrEmpty(this.REPORT_TEMPLATE_CODE))
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.REPORT_TEMPLATE_CODE == this.REPORT_TEMPLATE_CODE;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.REPORT_TEMPLATE_CODE == this.REPORT_TEMPLATE_CODE);
                 }
                 if (!String.IsNullOrEmpty(this.REPORT_TYPE_CODE))
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.REPORT_TYPE_CODE == this.REPORT_TYPE_CODE;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.REPORT_TYPE_CODE == this.REPORT_TYPE_CODE);
                 }
 
                 if (this.REPORT_TYPE_ID.HasValue)
                 {
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.REPORT_TYPE_ID == this.REPORT_TYPE_ID.Value;
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.REPORT_TYPE_ID == this.REPORT_TYPE_ID.Value);
                 }
 
                 if (!String.IsNullOrWhiteSpace(this.KEY_WORD))
                 {
                     KEY_WORD = KEY_WORD.ToLower().Trim();
-                    System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.CREATOR.ToLower().Contains(this.KEY_WORD) ||o.MODIFIER.ToLower().Contains(this.KEY_WORD) ||o.EXTENSION_RECEIVE.ToLower().Contains(this.KEY_WORD) ||o.TUTORIAL.ToLower().Contains(this.KEY_WORD) ||
-                    o.REPORT_TYPE_CODE.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TYPE_NAME.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TEMPLATE_CODE.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TEMPLATE_NAME.ToLower().Contains(this.KEY_WORD);
-                    listExpression.Add(expression);
+                    listExpression.Add(o => o.CREATOR.ToLower().Contains(this.KEY_WORD) ||o.MODIFIER.ToLower().Contains(this.KEY_WORD) ||o.EXTENSION_RECEIVE.ToLower().Contains(this.KEY_WORD) ||o.TUTORIAL.ToLower().Contains(this.KEY_WORD) ||
+                    o.REPORT_TYPE_CODE.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TYPE_NAME.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TEMPLATE_CODE.ToLower().Contains(this.KEY_WORD) ||o.REPORT_TEMPLATE_NAME.ToLower().Contains(this.KEY_WORD));
                 }
                 result.listVSarReportTemplateExpression.AddRange(listExpression);
                 result.OrderField = OrderProcess.GetOrderField<V_SAR_REPORT_TEMPLATE>(this.ORDER_FIELD);
@@ -108,8 +94,7 @@ namespace SAR.MANAGER.Core.SarReportTemplate.Get
             {
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.listVSarReportTemplateExpression.Clear();
-                System.Linq.Expressions.Expression<Func<V_SAR_REPORT_TEMPLATE, bool>> expression = o => o.ID == NEGATIVE_ID;
-                result.listVSarReportTemplateExpression.Add(expression);
+                result.listVSarReportTemplateExpression.Add(o => o.ID == NEGATIVE_ID);
             }
             return result;
         }

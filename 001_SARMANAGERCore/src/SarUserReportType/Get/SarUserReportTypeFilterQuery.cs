@@ -29,7 +29,7 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get
                 if (this.ID != null)
                     this.listExpression.Add(o => o.ID == this.ID.Value);
                 if (this.IS_ACTIVE != null)
-                    this.listExpression.Add(o => o.IS_ACTIVE == (int)this.IS_ACTIVE.Value);
+                    this.listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 if (this.CREATE_TIME_FROM != null)
                     this.listExpression.Add(o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value);
                 if (this.CREATE_TIME_FROM__GREATER != null)

@@ -37,9 +37,9 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get
                 if (this.MODIFY_TIME_TO.HasValue) listExpression.Add(o => o.MODIFY_TIME <= this.MODIFY_TIME_TO.Value);
                 if (this.MODIFY_TIME_TO__LESS.HasValue) listExpression.Add(o => o.MODIFY_TIME < this.MODIFY_TIME_TO__LESS.Value);
               
-                if  (!string.IsNullOrEmpty(this.CREATOR)&&(this.CREATOR) == this.CREATOR)listExpression.Add(o => o.CREATOR == this.CREATOR);
-                if  (!string.IsNullOrEmpty(this.MODIFIER)&&(this.MODIFIER) == this.MODIFIER)listExpression.Add(o => o.MODIFIER == this.MODIFIER);
-                if  (!string.IsNullOrEmpty(this.GROUP_CODE)&&(this.GROUP_CODE) == this.GROUP_CODE)listExpression.Add(o => o.GROUP_CODE == this.GROUP_CODE);
+                if  (!string.IsNullOrEmpty(this.CREATOR))listExpression.Add(o => o.CREATOR == this.CREATOR);
+                if  (!string.IsNullOrEmpty(this.MODIFIER))listExpression.Add(o => o.MODIFIER == this.MODIFIER);
+                if  (!string.IsNullOrEmpty(this.GROUP_CODE))listExpression.Add(o => o.GROUP_CODE == this.GROUP_CODE);
                 if (this.IDs != null && this.IDs.Count>0) listExpression.Add(o => this.IDs.Contains(o.ID));
                 if (this.REPORT_TYPE_ID.HasValue) listExpression.Add(o => o.REPORT_TYPE_ID == this.REPORT_TYPE_ID.Value);
 

@@ -15,7 +15,7 @@ namespace SAR.MANAGER.Core.SarForm.Get.V
             {
                 if (data.GetType() == typeof(System.Int64))
                 {
-                    result = new SarFormGetVBehaviorById(param, long.Parse(data.ToString()));
+                    result = new SarFormGetVBehaviorById(param, (long)data);
                 }
                 if (result == null)
                     throw new NullReferenceException();

@@ -14,7 +14,7 @@ namespace SAR.MANAGER.Core.SarReportType.Get.Ev
             {
                 if (data.GetType() == typeof(System.Int64))
                 {
-                    result = new SarReportTypeGetEvBehaviorById(param, long.Parse(data.ToString()));
+                    result = new SarReportTypeGetEvBehaviorById(param, (long)data);
                 }
                 if (result == null)
                     throw new NullReferenceException();

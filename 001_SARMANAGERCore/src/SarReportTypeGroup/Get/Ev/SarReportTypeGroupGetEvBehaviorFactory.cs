@@ -14,7 +14,7 @@ namespace SAR.MANAGER.Core.SarReportTypeGroup.Get.Ev
             {
                 if (data.GetType() == typeof(System.Int64))
                 {
-                    result = new SarReportTypeGroupGetEvBehaviorById(param, long.Parse(data.ToString()));
+                    result = new SarReportTypeGroupGetEvBehaviorById(param, (long)data);
                 }
                 if (result == null)
                     throw new NullReferenceException();

@@ -14,7 +14,7 @@ namespace SAR.MANAGER.Core.SarRetyFofi.Get.Ev
             {
                 if (data.GetType() == typeof(System.Int64))
                 {
-                    result = new SarRetyFofiGetEvBehaviorById(param, long.Parse(data.ToString()));
+                    result = new SarRetyFofiGetEvBehaviorById(param, (long)data);
                 }
                 if (result == null)
                     throw new NullReferenceException();

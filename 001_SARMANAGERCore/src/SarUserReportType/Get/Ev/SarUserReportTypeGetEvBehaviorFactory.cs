@@ -14,7 +14,7 @@ namespace SAR.MANAGER.Core.SarUserReportType.Get.Ev
             {
                 if (data.GetType() == typeof(System.Int64))
                 {
-                    result = new SarUserReportTypeGetEvBehaviorById(param, long.Parse(data.ToString()));
+                    result = new SarUserReportTypeGetEvBehaviorById(param, (long)data);
                 }
                 if (result == null)
                     throw new NullReferenceException();
