@@ -5,7 +5,7 @@ namespace SAR.Filter
     public class SarReportViewFilter : FilterBase
     {
         /// <summary>
-        /// OWN: reports the user created; PUBLIC: public or shared with the user; ALL: no narrowing.
+        /// OWN: reports the user created; PUBLIC: public or shared with the user; ALL: no narrowing by mode.
         /// </summary>
         public enum FilterModeEnum
         {

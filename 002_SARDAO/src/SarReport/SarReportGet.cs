@@ -146,8 +146,8 @@ namespace SAR.DAO.SarReport
 				{
 					foreach (var data in lstData)
 					{
-						// Dictionary.Add throws on a duplicate key, and a null REPORT_CODE would
-						// throw here too, which the catch turns into an empty result.
+						// A repeated REPORT_CODE keeps its first row; a null REPORT_CODE throws in
+						// ContainsKey, which the catch turns into an empty result.
 						if (!result.ContainsKey(data.REPORT_CODE))
 						{
 							result.Add(data.REPORT_CODE, data);

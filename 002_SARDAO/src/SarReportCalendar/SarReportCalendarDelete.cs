@@ -9,7 +9,8 @@ using Inventec.Common.Logging;
 namespace SAR.DAO.SarReportCalendar
 {
     /// <summary>
-    /// Deletes report-calendar rows by ID. Failures are logged and reported as false, never thrown.
+    /// Deletes report-calendar rows by ID. DeleteList logs its failures and reports them as false;
+    /// Delete leaves a database failure to its caller.
     /// </summary>
     class SarReportCalendarDelete : EntityBase
     {

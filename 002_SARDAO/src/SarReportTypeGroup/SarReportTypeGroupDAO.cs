@@ -144,8 +144,8 @@ namespace SAR.DAO.SarReportTypeGroup
         }
 
         /// <summary>
-        /// On failure the list comes back empty and param.HasException is set, so callers can tell
-        /// an error from a search with no matches.
+        /// The worker logs a failed query and returns an empty list; a failure that reaches this
+        /// facade also comes back as an empty list, with param.HasException set.
         /// </summary>
         public List<EFMODEL.DataModels.SAR_REPORT_TYPE_GROUP> Get(SarReportTypeGroupSO search, CommonParam param)
         {

@@ -7,7 +7,7 @@ namespace SAR.MANAGER.Core.SarForm.Create
 {
     /// <summary>
     /// Stores the form through the form's own create or update behaviour (update when it has an ID),
-    /// then its valid data rows under its ID
+    /// then its data rows under its ID, only when every row is valid
     /// </summary>
     class SarFormCreateOrUpdateBehaviorSDO : BeanObjectBase, ISarFormCreate
     {

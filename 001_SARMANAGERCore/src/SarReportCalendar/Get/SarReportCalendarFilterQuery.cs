@@ -49,7 +49,7 @@ namespace SAR.MANAGER.Core.SarReportCalendar.Get
                 }
                 #endregion
 
-                #region MODIFIY_TIME
+                #region MODIFY_TIME
                 if (this.MODIFY_TIME_FROM.HasValue)
                 {
                     this.listExpression.Add(o => o.MODIFY_TIME.Value >= this.MODIFY_TIME_FROM.Value);
